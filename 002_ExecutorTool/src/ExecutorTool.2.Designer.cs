@@ -6,10 +6,8 @@ using System.Windows.Forms;
 
 namespace ExecutorTool
 {
-    [DesignerGenerated()]
     public partial class ExecutorTool : Form
     {
-        private be.recipe.services.executor.ListRelationsResult ListRelationsResult;
 
         // Form overrides dispose to clean up the component list.
         [DebuggerNonUserCode()]
@@ -30,29 +28,6 @@ namespace ExecutorTool
 
         // Required by the Windows Form Designer
 
-        private System.ComponentModel.IContainer components;
-        internal virtual TextBox ListOpenPrescriptionsPatientIdTextBox { get; set; }
-        internal virtual DataGridView ListMandatesView { get; set; }
-        internal virtual TextBox ListRidsHistoryTextBox { get; set; }
-        internal virtual TextBox ListOpenPrescriptionsMandateHolderTextBox { get; set; }
-        internal virtual MonthCalendar listReservationStartDate { get; set; }
-        internal virtual Label SelectedListReservationsStartDateLabel { get; set; }
-        internal virtual CheckBox DisableCalendarCheckbox { get; set; }
-        internal virtual TextBox GetPrescriptionMandateHolderIdTextBox { get; set; }
-        internal virtual TextBox CreateFeedbackMandateHolderIdTextBox { get; set; }
-        internal virtual TextBox ListNotificationMandateHolderIdTextBox { get; set; }
-        internal virtual TextBox ListRidsInProcessMandateHolderIdTextBox { get; set; }
-        internal virtual TextBox ListRidsHistoryMandateHolderIdTextBox { get; set; }
-        internal virtual TextBox ReservationsMandateHolderIdTextBox { get; set; }
-        internal virtual ComboBox GetPrescriptionMandateHolderTypeComboBox { get; set; }
-        internal virtual ComboBox CreateFeedbackMandateHolderTypeComboBox { get; set; }
-        internal virtual ComboBox ListNotificationMandateHolderTypeComboBox { get; set; }
-        internal virtual ComboBox ListOpenPrescriptionsMandateHolderTypeComboBox { get; set; }
-        internal virtual ComboBox ListRidsInProcessMandateHolderTypeComboBox { get; set; }
-        internal virtual ComboBox ListRidsHisotryMandateHolderTypeComboBox { get; set; }
-        internal virtual ComboBox ReservationsMandateHolderTypeComboBox { get; set; }
-        internal virtual DataGridViewTextBoxColumn RowId { get; set; }
-        internal virtual DataGridViewButtonColumn SelectMandate { get; set; }
 
         private void ListManatesView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {

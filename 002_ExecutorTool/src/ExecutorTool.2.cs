@@ -15,7 +15,6 @@ using be.business.connector.core.utils;
 
 namespace ExecutorTool
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class ExecutorTool : System.Windows.Forms.Form
     {
         /// <summary>
@@ -375,7 +374,7 @@ namespace ExecutorTool
             {
                 ProjectData.SetProjectError(ex8);
                 showError(Information.Err());
-                EnabledListRidsHistoryButtons();
+                EnableGetRidInProcessButtons();
                 ProjectData.ClearProjectError();
             }
             return;
@@ -393,7 +392,7 @@ namespace ExecutorTool
             {
                 ProjectData.SetProjectError(ex8);
                 showError(Information.Err());
-                EnabledListRidsHistoryButtons();
+                EnableGetRidInProcessButtons();
                 ProjectData.ClearProjectError();
             }
             return;

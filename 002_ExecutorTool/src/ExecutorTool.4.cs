@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using connector_technical_core;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace ExecutorTool

@@ -19,9 +19,7 @@ using be.draratro.technicalconnector.session;
 using be.belvilio.draratro.technicalconnector.beid;
 using be.recipe.services.core;
 using be.recipe.services.executor;
-using com.sun.org.apache.xml.@internal.security;
 using ExecutorTool.My;
-using ExecutorTool.My.Resources;
 using java.lang;
 using java.text;
 using java.util;
@@ -568,10 +566,9 @@ namespace ExecutorTool
 			try
 			{
 				DisableGetOpenPrescriptionsListButtons();
-				// Column 6 must be a checkbox column; otherwise the "as" cast gives null and the
-				// loop throws. EditedFormattedValue also counts a tick that has not been committed
-				// yet.
-				List<string> selectedRows = GetCheckedRows(GetOpenPrescriptionsListView, 6);
+				// Column 7 is the checkbox column (ChkboxColumn). EditedFormattedValue also counts a
+				// tick that has not been committed yet.
+				List<string> selectedRows = GetCheckedRows(GetOpenPrescriptionsListView, 7);
 				if (selectedRows.Count > 0)
 				{
 					var putRidsInProcess = new PutRidsInProcessParam();

@@ -51,7 +51,7 @@ namespace be.recipe.api
     {
       // The cast assumes callers always pass a plain-text specification. Any other kind fails here
       // with a cast exception before anything is sent.
-      Prescription.PlainText.Specification specification = (Prescription.PlainText.Specification) (object) request.bgu;
+      Prescription.PlainText.Specification specification = (Prescription.PlainText.Specification) (object) request.customizations;
       Prescription.Encrypted.Specification encryptedSpecification = new Prescription.Encrypted.Specification((Prescription.Specification) specification);
       // When content is null, the request is still sent, but encryptionKeyId and encryptedContent
       // stay unset. DecryptingPrescription.content then returns null for such a prescription.
@@ -159,7 +159,7 @@ namespace be.recipe.api
 
     [LineNumberTable((ushort) 86)]
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public virtual Prescription.PlainText get(be.recipe.api.prescriber.GetPrescription request)
+    public override Prescription.PlainText get(be.recipe.api.prescriber.GetPrescription request)
     {
       // The target is cast to the prescriber command interface. A target that does not implement
       // it fails with a cast exception. The returned wrapper decrypts lazily, only when content()
@@ -170,7 +170,7 @@ namespace be.recipe.api
     [LineNumberTable((ushort) 92)]
     [MethodImpl(MethodImplOptions.NoInlining)]
     [Signature("(Lbe/recipe/api/prescriber/CreatePrescription<Lbe/recipe/api/Prescription$PlainText$Specification;>;)Lbe/recipe/api/Prescription$PlainText;")]
-    public virtual Prescription.PlainText add(be.recipe.api.prescriber.CreatePrescription request)
+    public override Prescription.PlainText add(be.recipe.api.prescriber.CreatePrescription request)
     {
       // The plain-text request is first turned into an encrypted one, and the stored result is
       // then wrapped for reading back. The caller gets plain text on both ways.
@@ -179,14 +179,14 @@ namespace be.recipe.api
 
     [LineNumberTable((ushort) 97)]
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public virtual Prescription.PlainText get(be.recipe.api.executor.GetPrescription request)
+    public override Prescription.PlainText get(be.recipe.api.executor.GetPrescription request)
     {
       return (Prescription.PlainText) new CipheringPrescriptionService.DecryptingPrescription(this, (Prescription.Encrypted) (object) ((be.recipe.api.executor.GetPrescription.Command) this.target).get(request));
     }
 
     [LineNumberTable((ushort) 102)]
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public virtual Prescription.PlainText getAndPutInProcess(be.recipe.api.executor.GetPrescriptionAndPutInProcess request)
+    public override Prescription.PlainText getAndPutInProcess(be.recipe.api.executor.GetPrescriptionAndPutInProcess request)
     {
       // Unlike the get overloads, this calls target directly without a cast to a command
       // interface.
@@ -195,7 +195,7 @@ namespace be.recipe.api
 
     [LineNumberTable((ushort) 235)]
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public virtual Prescription.PlainText get(be.recipe.api.patient.GetPrescription request)
+    public override Prescription.PlainText get(be.recipe.api.patient.GetPrescription request)
     {
       return (Prescription.PlainText) new CipheringPrescriptionService.DecryptingPrescription(this, (Prescription.Encrypted) (object) ((be.recipe.api.patient.GetPrescription.Command) this.target).get(request));
     }

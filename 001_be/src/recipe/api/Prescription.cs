@@ -70,6 +70,10 @@ namespace be.recipe.api
 
 		global::java8.util.Optional reservation();
 
+		global::org.threeten.bp.LocalDateTime creationDate();
+
+		global::org.threeten.bp.LocalDate expirationDate();
+
 		public class RID : global::be.recipe.api.text.ExtendableString
 		{
 			/// <summary>
@@ -485,7 +489,7 @@ namespace be.recipe.api
 			/// Bean Validation constraint for a status field, checked by the nested ShouldNotBe
 			/// Validator: the value must not be any of the listed statuses.
 			/// </summary>
-			[Documented(new object[]
+			[global::java.lang.annotation.Documented(new object[]
 			{
 				(byte)64,
 				"Ljava/lang/annotation/Documented;"
@@ -568,7 +572,7 @@ namespace be.recipe.api
 			/// Bean Validation constraint for a status field, checked by the nested ShouldBe
 			/// Validator: the value must equal the single given status.
 			/// </summary>
-			[Documented(new object[]
+			[global::java.lang.annotation.Documented(new object[]
 			{
 				(byte)64,
 				"Ljava/lang/annotation/Documented;"

@@ -60,7 +60,7 @@ namespace be.recipe.api
 					[LineNumberTable(357)]
 					[Signature("(Lbe/recipe/api/prescriber/CreatePrescription<Lbe/recipe/api/Prescription$PlainTex" +
 						"t$Specification;>;)Lbe/recipe/api/Prescription$PlainText;")]
-					public virtual be.recipe.api.Prescription.PlainText add(be.recipe.api.prescriber.CreatePrescription request)
+					public override be.recipe.api.Prescription.PlainText add(be.recipe.api.prescriber.CreatePrescription request)
 					{
 						// The double cast through object reinterprets the target's result as
 						// PlainText. If the target returns another Prescription subtype, this
@@ -85,7 +85,7 @@ namespace be.recipe.api
 					}
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					[LineNumberTable(363)]
-					public virtual be.recipe.api.Prescription.PlainText get(be.recipe.api.prescriber.GetPrescription request)
+					public override be.recipe.api.Prescription.PlainText get(be.recipe.api.prescriber.GetPrescription request)
 					{
 						// Same cast through object as in add. The prescriber-typed request picks
 						// the prescriber command, even though several command interfaces share the
@@ -108,7 +108,7 @@ namespace be.recipe.api
 					}
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					[LineNumberTable(369)]
-					public virtual be.recipe.api.Prescription.PlainText get(be.recipe.api.executor.GetPrescription request)
+					public override be.recipe.api.Prescription.PlainText get(be.recipe.api.executor.GetPrescription request)
 					{
 						return (be.recipe.api.Prescription.PlainText)(object)((be.recipe.api.executor.GetPrescription.Command)target).get((be.recipe.api.executor.GetPrescription)request);
 					}
@@ -128,7 +128,7 @@ namespace be.recipe.api
 					}
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					[LineNumberTable(375)]
-					public virtual be.recipe.api.Prescription.PlainText getAndPutInProcess(be.recipe.api.executor.GetPrescriptionAndPutInProcess request)
+					public override be.recipe.api.Prescription.PlainText getAndPutInProcess(be.recipe.api.executor.GetPrescriptionAndPutInProcess request)
 					{
 						// This call goes straight to target without an interface cast, unlike most
 						// forwards here, because the Simplified type exposes getAndPutInProcess
@@ -237,7 +237,7 @@ namespace be.recipe.api
 					}
 					[MethodImpl(MethodImplOptions.NoInlining)]
 					[LineNumberTable(448)]
-					public virtual be.recipe.api.Prescription.PlainText get(be.recipe.api.patient.GetPrescription request)
+					public override be.recipe.api.Prescription.PlainText get(be.recipe.api.patient.GetPrescription request)
 					{
 						return (be.recipe.api.Prescription.PlainText)(object)((be.recipe.api.patient.GetPrescription.Command)target).get(request);
 					}

@@ -255,15 +255,15 @@ namespace be.recipe.api
 			public virtual PrescriptionContent.Encrypted encrypt(global::be.recipe.api.patient.Patient.ID patient, Prescription.Type prescription)
 			{
 				// Owner order: all executors, then the patient, then, unless legacy mode is on,
-				// prescriber groups bgk and bgp. The patient must be present because the key is
+				// prescriber groups DOCTOR and HOSPITAL. The patient must be present because the key is
 				// created for this patient.
 				java.util.ArrayList arrayList = new java.util.ArrayList();
 				((global::java.util.List)arrayList).add(global::be.recipe.api.executor.Executor.All.all());
 				((global::java.util.List)arrayList).add(patient);
 				if (!global::be.recipe.api.PrescriptionContent.useLegacyOwners)
 				{
-					((global::java.util.List)arrayList).add(global::be.recipe.api.prescriber.PrescriberType.bgk);
-					((global::java.util.List)arrayList).add(global::be.recipe.api.prescriber.PrescriberType.bgp);
+					((global::java.util.List)arrayList).add(global::be.recipe.api.prescriber.PrescriberType.DOCTOR);
+					((global::java.util.List)arrayList).add(global::be.recipe.api.prescriber.PrescriberType.HOSPITAL);
 				}
 				// A new key is registered per encryption, so encrypting the same text twice gives
 				// two key IDs.

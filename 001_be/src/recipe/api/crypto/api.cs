@@ -161,6 +161,13 @@ public class Message : java.lang.Object {
 				
 				byte[] encrypted(byte[] bytes);
 			}
+			
+			/// <summary>
+			/// A timestamping context both compacts content before encryption and extracts the
+			/// encrypted payload afterwards.
+			/// </summary>
+			public interface Context : Message.Encrypted.Timestamped.Compactor, Message.Encrypted.Timestamped.Extractor {
+			}
 		}
 	}
 	

@@ -20,13 +20,17 @@ namespace be.recipe.api.executor
 
         public be.recipe.api.patient.Patient.ID patientId;
 
-        public be.recipe.api.executor.Prescription.Status prescriptionStatus;
+        public be.recipe.api.Prescription.Status prescriptionStatus;
 
         public bool feedback;
 
-        public be.recipe.api.executor.Prescription.Type prescriptionType;
+        public be.recipe.api.Prescription.Type prescriptionType;
 
-        public be.recipe.api.executor.Prescription.RID prescriptionRid;
+        public be.recipe.api.Prescription.RID prescriptionRid;
+
+        public LocalDateTime ayq;
+
+        public LocalDate ayr;
 
         [LineNumberTable(new byte[] { 160, 165, 232, 57, 235, 71 })]
         public AbstractSimpleResponse()

@@ -14,7 +14,7 @@ namespace be.recipe.api.executor
         /// Validation rejects a request without a prescription id.
         /// </summary>
         [DynamicAnnotation(new object[] { (byte)0x40, "Ljavax/validation/constraints/NotNull;" })]
-        public global::be.recipe.api.executor.Prescription.RID prescriptionRid;
+        public global::be.recipe.api.Prescription.RID prescriptionRid;
 
         /// <summary>
         /// Null passes the size check, so the message may be left out.

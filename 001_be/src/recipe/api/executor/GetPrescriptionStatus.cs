@@ -7,8 +7,8 @@ namespace be.recipe.api.executor
 	using Modifiers = IKVM.Attributes.Modifiers;
 	using ModifiersAttribute = IKVM.Attributes.ModifiersAttribute;
 	using Signature = IKVM.Attributes.SignatureAttribute;
-	using CommunicationChannelSpecification = be.recipe.api.executor.ExecutorProfile.CommunicationChannelSpecification;
-	using ReservationFeature = be.recipe.api.executor.ExecutorProfile.ReservationFeature;
+	using CommunicationChannelSpecification = be.recipe.api.ExecutorProfile.CommunicationChannelSpecification;
+	using ReservationFeature = be.recipe.api.ExecutorProfile.ReservationFeature;
 
 	/// <summary>
 	/// Request for the status of one prescription, identified only by its RID.

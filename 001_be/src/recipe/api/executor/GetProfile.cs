@@ -3,8 +3,8 @@ using System;
 namespace be.recipe.api.executor
 {
 	using Signature = IKVM.Attributes.SignatureAttribute;
-	using CommunicationChannelSpecification = be.recipe.api.executor.ExecutorProfile.CommunicationChannelSpecification;
-	using ReservationFeature = be.recipe.api.executor.ExecutorProfile.ReservationFeature;
+	using CommunicationChannelSpecification = be.recipe.api.ExecutorProfile.CommunicationChannelSpecification;
+	using ReservationFeature = be.recipe.api.ExecutorProfile.ReservationFeature;
 	
 	/// <summary>
 	/// Request object for reading the executor profile; it carries no fields, so every instance is

@@ -7,6 +7,7 @@ using be.recipe.api.patient;
 using be.recipe.api.prescriber;
 using be.recipe.api.text;
 using Object = java.lang.Object;
+using String = System.String;
 using java8.util.function;
 using org.threeten.bp;
 
@@ -122,6 +123,8 @@ namespace be.recipe.api.executor
             ExecutorViewer visibleTo();
             Prescription.Status status();
             bool feedbackAllowed();
+            LocalDateTime creationDate();
+            LocalDate expirationDate();
 
             // Item whose prescription content is already readable text.
             [Implements(new[] {"be.recipe.api.executor.ListPrescriptions$Response"})]
@@ -308,7 +311,7 @@ namespace be.recipe.api.executor
                         var encryptedResponse = new Simple();
                         // Only the rid is set; every other field stays at its default until set
                         // elsewhere, so content and key read as null.
-                        encryptedResponse.ayy = rid;
+                        encryptedResponse.prescriptionRid = rid;
                         return encryptedResponse;
                     }
 

@@ -1,5 +1,6 @@
 using IKVM.Attributes;
 using System;
+using System.Runtime.CompilerServices;
 using be.recipe.api.series;
 
 namespace be.recipe.api.executor

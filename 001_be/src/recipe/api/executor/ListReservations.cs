@@ -28,6 +28,10 @@ namespace be.recipe.api.executor
 
             global::be.recipe.api.reservation.Reservation.Status status();
 
+            global::org.threeten.bp.LocalDateTime createdOn();
+
+            global::org.threeten.bp.LocalDateTime updatedOn();
+
             // The email and phone below are the patient's contact details; contactPreference says
             // which of them to use.
             string email();
@@ -64,7 +68,7 @@ namespace be.recipe.api.executor
                     return new global::be.recipe.api.executor.ListReservations.Response.Wrapper(target);
                 }
 
-                public virtual global::be.recipe.api.executor.Prescription.RID rid()
+                public virtual global::be.recipe.api.Prescription.RID rid()
                 {
                     return target.rid();
                 }
@@ -117,7 +121,7 @@ namespace be.recipe.api.executor
                 // field left unset is returned as null by its accessor.
                 public global::be.recipe.api.executor.ExecutorViewer viewer;
 
-                public global::be.recipe.api.executor.Prescription.RID prescriptionRid;
+                public global::be.recipe.api.Prescription.RID prescriptionRid;
 
                 public global::be.recipe.api.executor.ListPrescriptions.Response.Encrypted encryptedPrescription;
 
@@ -128,6 +132,10 @@ namespace be.recipe.api.executor
                 public string emailAddress;
 
                 public string phone;
+
+                public global::org.threeten.bp.LocalDateTime aze;
+
+                public global::org.threeten.bp.LocalDateTime azf;
 
                 public Simple()
                 {
@@ -140,7 +148,7 @@ namespace be.recipe.api.executor
                     return new ReservationWrapper(target);
                 }
 
-                public virtual global::be.recipe.api.executor.Prescription.RID rid()
+                public virtual global::be.recipe.api.Prescription.RID rid()
                 {
                     return prescriptionRid;
                 }

@@ -13,7 +13,7 @@ namespace be.recipe.api.executor
     internal class PrescriptionWrapper : java.lang.Object, global::be.recipe.api.executor.ListPrescriptions.Response.Encrypted, global::be.recipe.api.executor.ListPrescriptions.Response, global::be.recipe.api.Registered
     {
         [Modifiers(Modifiers.Private | Modifiers.Final)]
-        private be.recipe.api.executor.Prescription.Encrypted target;
+        private be.recipe.api.Prescription.Encrypted target;
 
         [LineNumberTable(new byte[] { 160, 228, 104, 103 })]
         public PrescriptionWrapper(Prescription.Encrypted var_target)

@@ -9,7 +9,7 @@ namespace be.recipe.api.executor
     public class RejectReservation : java.lang.Object
     {
         [DynamicAnnotation(new object[] { (byte)0x40, "Ljavax/validation/constraints/NotNull;" })]
-        public global::be.recipe.api.executor.Prescription.RID prescriptionRid;
+        public global::be.recipe.api.Prescription.RID prescriptionRid;
 
         /// <summary>
         /// Null passes the size check, so the message may be left out.
@@ -23,7 +23,7 @@ namespace be.recipe.api.executor
         }
 
 
-        public virtual global::be.recipe.api.executor.RejectReservation rid(global::be.recipe.api.executor.Prescription.RID rid)
+        public virtual global::be.recipe.api.executor.RejectReservation rid(global::be.recipe.api.Prescription.RID rid)
         {
             prescriptionRid = rid;
             return this;
@@ -39,7 +39,7 @@ namespace be.recipe.api.executor
         /// Only the id is set here; the message is added through message() when it is needed.
         /// </summary>
         [LineNumberTable(17)]
-        public static global::be.recipe.api.executor.RejectReservation of(global::be.recipe.api.executor.Prescription.RID rid)
+        public static global::be.recipe.api.executor.RejectReservation of(global::be.recipe.api.Prescription.RID rid)
         {
             return new global::be.recipe.api.executor.RejectReservation().rid(rid);
         }

@@ -13,7 +13,7 @@ namespace be.recipe.api.executor
 	using Reservation = be.recipe.api.reservation.Reservation;
 	using Status = be.recipe.api.reservation.Reservation.Status;
 	using ReservationRegistration = be.recipe.api.reservation.ReservationRegistration;
-	using ExecutorProfile = be.recipe.api.executor.ExecutorProfile;
+	using ExecutorProfile = be.recipe.api.ExecutorProfile;
 	
 	/// <summary>
 	/// Adapts a Reservation into the list response. Each accessor reads through to the wrapped

@@ -4,8 +4,8 @@ namespace be.recipe.api.executor
 {
 	using Signature = IKVM.Attributes.SignatureAttribute;
 	using DynamicAnnotation = IKVM.Attributes.DynamicAnnotationAttribute;
-	using CommunicationChannelSpecification = be.recipe.api.executor.ExecutorProfile.CommunicationChannelSpecification;
-	using ReservationFeature = be.recipe.api.executor.ExecutorProfile.ReservationFeature;
+	using CommunicationChannelSpecification = be.recipe.api.ExecutorProfile.CommunicationChannelSpecification;
+	using ReservationFeature = be.recipe.api.ExecutorProfile.ReservationFeature;
 	using Patient = be.recipe.api.patient.Patient;
 	
 	/// <summary>

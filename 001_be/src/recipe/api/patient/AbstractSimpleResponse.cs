@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using java.lang;
 using java8.util;
 using org.threeten.bp;
+using ExecutorViewer = be.recipe.api.executor.ExecutorViewer;
 
 namespace be.recipe.api.patient
 {
@@ -21,6 +22,10 @@ namespace be.recipe.api.patient
 
         public Prescription.RID prescriptionRid;
 
+        public LocalDateTime axa;
+
+        public LocalDate axf;
+
         public Patient.ID patientId;
 
         public Prescriber.ID prescriberId;
@@ -32,11 +37,11 @@ namespace be.recipe.api.patient
         [Signature("Ljava8/util/Optional<Lbe/recipe/api/patient/ListPrescriptions$Response$Reservation;>;")]
         public Optional reservationOption;
 
-        // Defaults: vision bhd and visible to all executors. feedbackAllowedFlag stays false and
+        // Defaults: vision OPEN and visible to all executors. feedbackAllowedFlag stays false and
         // reservationOption stays null, not empty.
         public AbstractSimpleResponse()
         {
-            vision = VisionOtherPrescribers.bhd;
+            vision = VisionOtherPrescribers.OPEN;
             viewer = AllViewer.all();
         }
 
@@ -44,7 +49,7 @@ namespace be.recipe.api.patient
         // source replaces them.
         public AbstractSimpleResponse(ListPrescriptions.Response source)
         {
-            vision = VisionOtherPrescribers.bhd;
+            vision = VisionOtherPrescribers.OPEN;
             viewer = AllViewer.all();
             prescriptionRid = source.rid();
             patientId = source.patient();

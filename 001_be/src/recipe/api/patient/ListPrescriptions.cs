@@ -102,6 +102,10 @@ namespace be.recipe.api.patient
 
             Prescription.Status status();
 
+            org.threeten.bp.LocalDateTime creationDate();
+
+            org.threeten.bp.LocalDate expirationDate();
+
             // Empty when the prescription has no pharmacy reservation.
             [Signature("()Ljava8/util/Optional<Lbe/recipe/api/patient/ListPrescriptions$Response$Reservation;>;")]
             java8.util.Optional reservation();
@@ -213,6 +217,8 @@ namespace be.recipe.api.patient
 
                 be.recipe.api.reservation.ContactPreference contactPreference();
 
+                org.threeten.bp.LocalDateTime creationDateTime();
+
                 public partial class Simple : Object, Reservation
                 {
                     public be.recipe.api.executor.Executor.ID executorIdValue;
@@ -228,6 +234,8 @@ namespace be.recipe.api.patient
                     public bool hasUpdatesValue;
 
                     public be.recipe.api.reservation.Reservation.Status statusValue;
+
+                    public org.threeten.bp.LocalDateTime creationDateTimeValue;
 
                     [LineNumberTable(189)]
                     public Simple()
@@ -246,8 +254,7 @@ namespace be.recipe.api.patient
                     }
 
                     /// <summary>
-                    /// creationDateTimeValue is not among the fields declared here, so it belongs
-                    /// to another part of this class.
+                    /// Returns creationDateTimeValue, declared with the other fields above.
                     /// </summary>
                     public virtual org.threeten.bp.LocalDateTime creationDateTime()
                     {
@@ -391,7 +398,7 @@ namespace be.recipe.api.patient
                     public static Response.Encrypted.Simple response(Prescription.RID rid)
                     {
                         var a = new Simple();
-                        a.ridValue = rid;
+                        a.prescriptionRid = rid;
                         return a;
                     }
 

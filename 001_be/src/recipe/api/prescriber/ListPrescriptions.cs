@@ -81,6 +81,8 @@ namespace be.recipe.api.prescriber {
             Prescription.Status status();
             be.recipe.api.projections.SearchResult.Prescriber prescriber();
             VisionOtherPrescribers visionOtherPrescribers();
+            LocalDate creationDate();
+            LocalDate expirationDate();
 
             [Signature("<T::Lbe/recipe/api/prescriber/ListPrescriptions$Response;>Ljava/lang/Object;Lbe/recipe/api/prescriber/ListPrescriptions$Response;")]
             [Implements(new string[] {
@@ -268,7 +270,7 @@ namespace be.recipe.api.prescriber {
                     [LineNumberTable(144)]
                     [MethodImpl(MethodImplOptions.NoInlining)]
                     public static ListPrescriptions.Response.Encrypted wrapper(Prescription.Encrypted prescription) {
-                        return new ge(prescription);
+                        return new EncryptedPrescriptionWrapper(prescription);
                     }
 
                     public virtual byte[] encryptedPrescriptionContent() {

@@ -1,6 +1,5 @@
 using System;
 
-using be.recipe.api.prescription;
 using be.recipe.api.projections;
 using be.recipe.api.text;
 

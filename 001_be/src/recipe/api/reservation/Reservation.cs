@@ -50,9 +50,13 @@ namespace be.recipe.api.reservation
 		
 		global::be.recipe.api.reservation.ContactPreference contactPreference();
 		
-		global::be.recipe.api.prescription.Prescription.Encrypted prescription();
+		global::be.recipe.api.Prescription.Encrypted prescription();
 		
 		bool newInfoForExecutor();
+		
+		global::org.threeten.bp.LocalDateTime creationDateTime();
+		
+		global::org.threeten.bp.LocalDateTime updateDateTime();
 		
 		/// <summary>
 		/// Names of reservation attributes that callers can refer to by constant, for example as a
@@ -160,7 +164,7 @@ namespace be.recipe.api.reservation
 			
 			private global::be.recipe.api.reservation.ContactPreference contactPreference_Renamed;
 			
-			private global::be.recipe.api.prescription.Prescription.Encrypted prescription_Renamed;
+			private global::be.recipe.api.Prescription.Encrypted prescription_Renamed;
 			
 			private bool newInfoForPatient_Renamed;
 			
@@ -170,8 +174,12 @@ namespace be.recipe.api.reservation
 			
 			private global::be.recipe.api.reservation.Reservation.Status status_Renamed;
 			
+			private global::org.threeten.bp.LocalDateTime creationDateTime_Renamed;
+			
+			private global::org.threeten.bp.LocalDateTime updateDateTime_Renamed;
+			
 			[global::IKVM.Attributes.LineNumberTable(139)]
-			public static global::be.recipe.api.reservation.Reservation.Simple reservation(global::be.recipe.api.prescription.Prescription.Encrypted prescription)
+			public static global::be.recipe.api.reservation.Reservation.Simple reservation(global::be.recipe.api.Prescription.Encrypted prescription)
 			{
 				return new global::be.recipe.api.reservation.Reservation.Simple().prescription(prescription);
 			}
@@ -215,7 +223,7 @@ namespace be.recipe.api.reservation
 			{
 			}
 			
-			public virtual global::be.recipe.api.reservation.Reservation.Simple prescription(global::be.recipe.api.prescription.Prescription.Encrypted prescription)
+			public virtual global::be.recipe.api.reservation.Reservation.Simple prescription(global::be.recipe.api.Prescription.Encrypted prescription)
 			{
 				this.prescription_Renamed = prescription;
 				return this;
@@ -227,7 +235,7 @@ namespace be.recipe.api.reservation
 				return new global::be.recipe.api.reservation.Reservation.Simple().executor(executorId);
 			}
 			
-			public virtual global::be.recipe.api.prescription.Prescription.Encrypted prescription()
+			public virtual global::be.recipe.api.Prescription.Encrypted prescription()
 			{
 				return this.prescription_Renamed;
 			}

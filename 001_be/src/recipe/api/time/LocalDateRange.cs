@@ -6,6 +6,12 @@ namespace be.recipe.api.time
 {
     public partial class LocalDateRange : java.lang.Object
     {
+        [Modifiers(Modifiers.Private | Modifiers.Final)]
+        private org.threeten.bp.LocalDate start;
+
+        [Modifiers(Modifiers.Private | Modifiers.Final)]
+        private org.threeten.bp.LocalDate end;
+
         public virtual org.threeten.bp.LocalDate getStart()
         {
             return start;

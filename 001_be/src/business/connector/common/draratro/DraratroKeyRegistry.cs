@@ -67,17 +67,17 @@ namespace be.business.connector.common.draratro
             switch (key)
             {
                 case "urn:be:belvilio:certified-namespace:draratro,urn:be:belvilio:person:ssin:draratro:1.0:doctor:nihii11":
-                    return PrescriberType.bgk;
+                    return PrescriberType.DOCTOR;
                 case "urn:be:belvilio:certified-namespace:draratro,urn:be:belvilio:person:ssin:draratro:1.0:nihii:dentist:nihii11":
-                    return PrescriberType.bgl;
+                    return PrescriberType.DENTIST;
                 case "urn:be:belvilio:certified-namespace:draratro,urn:be:belvilio:person:ssin:draratro:1.0:nihii:midwife:nihii11":
-                    return PrescriberType.bgo;
+                    return PrescriberType.MIDWIFE;
                 case "urn:be:belvilio:certified-namespace:draratro,urn:be:belvilio:person:ssin:draratro:1.0:nihii:nurse:nihii11":
-                    return PrescriberType.bgn;
+                    return PrescriberType.NURSE;
                 case "urn:be:belvilio:certified-namespace:draratro,urn:be:belvilio:person:ssin:draratro:1.0:nihii:physiotherapist:nihii11":
-                    return PrescriberType.bgm;
+                    return PrescriberType.PHYSIOTHERAPIST;
                 case "urn:be:belvilio:certified-namespace:draratro,urn:be:belvilio:draratro:1.0:certificateholder:hospital:nihii-number":
-                    return PrescriberType.bgp;
+                    return PrescriberType.HOSPITAL;
                 default:
                     // A null key also lands here, because a C# switch on a null string takes the
                     // default branch.
@@ -127,7 +127,7 @@ namespace be.business.connector.common.draratro
         }
 
         /// <summary>
-        /// Maps an ordinal to a case number for process(PrescriberType). Only bgk (1) and bgp (2)
+        /// Maps an ordinal to a case number for process(PrescriberType). Only DOCTOR (1) and HOSPITAL (2)
         /// are set; every other type stays 0 and falls to the default branch, which throws.
         /// </summary>
         internal class PrescriberTypeSwitch : java.lang.Object
@@ -139,14 +139,14 @@ namespace be.business.connector.common.draratro
                 ordinals = new int[PrescriberType.values().Length];
                 try
                 {
-                    ordinals[PrescriberType.bgk.ordinal()] = 1;
+                    ordinals[PrescriberType.DOCTOR.ordinal()] = 1;
                 }
                 catch (NoSuchFieldError)
                 {
                 }
                 try
                 {
-                    ordinals[PrescriberType.bgp.ordinal()] = 2;
+                    ordinals[PrescriberType.HOSPITAL.ordinal()] = 2;
                 }
                 catch (NoSuchFieldError)
                 {
@@ -170,7 +170,7 @@ namespace be.business.connector.common.draratro
                 // The configured prescriber is processed first, then the owners in the order
                 // given; each owner calls back the matching process overload, so credentialTypes
                 // follows that order. With no owners, only the prescriber's entry is sent, and for
-                // a hospital prescriber (bgp) the list stays empty.
+                // a hospital prescriber (HOSPITAL) the list stays empty.
                 RefStreams.of(new Stream[]
                 {
                     RefStreams.of(this.registry.prescriber()),
@@ -225,11 +225,11 @@ namespace be.business.connector.common.draratro
 
             public virtual void process(Prescriber prescriber)
             {
-                // For a hospital prescriber (bgp) this adds nothing.
-                if (prescriber.type() != PrescriberType.bgp)
+                // For a hospital prescriber (HOSPITAL) this adds nothing.
+                if (prescriber.type() != PrescriberType.HOSPITAL)
                 {
-                    // For type bgl with ID 12345678901, the entry ends in
-                    // "nihii:bgl:nihii11,12345678901".
+                    // For type DENTIST with ID 12345678901, the entry ends in
+                    // "nihii:dentist:nihii11,12345678901".
                     this.credentialTypes.add(java.lang.String.instancehelper_replaceAll(
                         java.lang.String.instancehelper_replaceAll(DraratroKeyRegistry.the_prescription_prescriber, "%TYPE%",
                             java.lang.String.instancehelper_toLowerCase(prescriber.type().name())),

@@ -99,7 +99,7 @@ namespace be.business.connector.core.exceptions
         [LineNumberTable(new byte[] {
             159, 173, 106, 110
         }), MethodImpl(MethodImplOptions.NoInlining)]
-        public IntegrationModuleDraratroException(string message, System.Exception cause) : base(message, cause)
+        public IntegrationModuleDraratroException(string message, global::System.Exception cause) : base(message, cause)
         {
             // Every construction logs at error level with this exception attached, so a thrown
             // instance is logged even if it is caught later.
@@ -122,7 +122,7 @@ namespace be.business.connector.core.exceptions
         [LineNumberTable(new byte[] {
             159, 183, 103, 114
         }), MethodImpl(MethodImplOptions.NoInlining)]
-        public IntegrationModuleDraratroException(System.Exception cause) : base(cause)
+        public IntegrationModuleDraratroException(global::System.Exception cause) : base(cause)
         {
             // This constructor logs a fixed text rather than a message, because none is given.
             LOG.error("IntegrationModuleException", cause);

@@ -14,6 +14,7 @@ using IntegrationModuleException = be.business.connector.core.exceptions.Integra
 using LangageType = be.recipe.services.core.LangageType;
 using ResponseType = be.recipe.services.core.ResponseType;
 using RecipeException = be.recipe.common.exceptions.RecipeException;
+using RecipeExceptionDetails = be.recipe.common.exceptions.RecipeExceptionDetails;
 
 namespace be.business.connector.core.exceptions
 {

@@ -52,7 +52,7 @@ namespace be.business.connector.core.utils{
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 10, 103, 126, 191, 14, 140 })]
-		public static string getLabel(string key, object[] context)
+		public static string getLabel(string key, params object[] context)
 		{
 			if ((object)bundle == null)
 			{

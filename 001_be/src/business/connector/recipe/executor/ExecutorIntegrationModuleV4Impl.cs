@@ -18,6 +18,22 @@ using be.belvilio.draratro.etee.crypto.encrypt;
 using be.business.connector.recipe.executor.domain;
 using be.business.connector.recipe.executor.dto;
 using java.util;
+using CreateFeedbackResponse = be.belvilio.draratro.recipe.protocol.v4.CreateFeedbackResponse;
+using GetPrescriptionStatusResponse = be.belvilio.draratro.recipe.protocol.v4.GetPrescriptionStatusResponse;
+using ListOpenPrescriptionsResponse = be.belvilio.draratro.recipe.protocol.v4.ListOpenPrescriptionsResponse;
+using ListRelationsResponse = be.belvilio.draratro.recipe.protocol.v4.ListRelationsResponse;
+using ListReservationsResponse = be.belvilio.draratro.recipe.protocol.v4.ListReservationsResponse;
+using ListRidsHistoryResponse = be.belvilio.draratro.recipe.protocol.v4.ListRidsHistoryResponse;
+using ListRidsInProcessResponse = be.belvilio.draratro.recipe.protocol.v4.ListRidsInProcessResponse;
+using PutRidsInProcessResponse = be.belvilio.draratro.recipe.protocol.v4.PutRidsInProcessResponse;
+using GetPrescriptionForExecutorResponse = be.belvilio.draratro.recipe.protocol.v4.GetPrescriptionForExecutorResponse;
+using ListNotificationsResponse = be.belvilio.draratro.recipe.protocol.v4.ListNotificationsResponse;
+using MarkAsArchivedResponse = be.belvilio.draratro.recipe.protocol.v4.MarkAsArchivedResponse;
+using MarkAsDeliveredResponse = be.belvilio.draratro.recipe.protocol.v4.MarkAsDeliveredResponse;
+using MarkAsUnDeliveredResponse = be.belvilio.draratro.recipe.protocol.v4.MarkAsUnDeliveredResponse;
+using RevokePrescriptionResponse = be.belvilio.draratro.recipe.protocol.v4.RevokePrescriptionResponse;
+using GetPrescriptionForExecutorResult = be.business.connector.recipe.executor.domain.GetPrescriptionForExecutorResult;
+using GetPrescriptionStatusParam = be.recipe.services.executor.GetPrescriptionStatusParam;
 
 
 namespace be.business.connector.recipe.executor

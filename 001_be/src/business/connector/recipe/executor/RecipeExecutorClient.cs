@@ -18,6 +18,21 @@ using ikvm.extensions;
 using java.util;
 using java8.util.function;
 using org.apache.commons.collections.keyvalue;
+using GetPrescription = be.recipe.api.executor.GetPrescription;
+using ListPrescriptions = be.recipe.api.executor.ListPrescriptions;
+using ListReservations = be.recipe.api.executor.ListReservations;
+using GetProfile = be.recipe.api.executor.GetProfile;
+using GetPrescriptionStatus = be.recipe.api.executor.GetPrescriptionStatus;
+using PrescriptionService = be.recipe.api.executor.PrescriptionService;
+using MandateService = be.recipe.api.executor.MandateService;
+using PartialResult = be.recipe.api.series.PartialResult;
+using ValidationReport = be.recipe.api.constraints.ValidationReport;
+using GetPrescriptionForExecutorResponse = be.belvilio.draratro.recipe.protocol.v4.GetPrescriptionForExecutorResponse;
+using ListOpenPrescriptionsResponse = be.belvilio.draratro.recipe.protocol.v4.ListOpenPrescriptionsResponse;
+using ListReservationsResponse = be.belvilio.draratro.recipe.protocol.v4.ListReservationsResponse;
+using GetProfileResponse = be.belvilio.draratro.recipe.protocol.v4.GetProfileResponse;
+using MarkAsArchivedResponse = be.belvilio.draratro.recipe.protocol.v4.MarkAsArchivedResponse;
+using ListRelationsResponse = be.belvilio.draratro.recipe.protocol.v4.ListRelationsResponse;
 
 using System;
 
@@ -25,6 +40,10 @@ namespace be.business.connector.recipe.executor
 {
     public class RecipeExecutorClient : AbstractRecipeClient, PrescriptionService.Simplified, PrescriptionService, GetPrescription.Command, GetPrescriptionAndPutInProcess.Command, ListPrescriptions.Command, UpdateProfile.Command, GetProfile.Command, ArchivePrescription.Command, GetPrescriptionStatus.Command, be.recipe.api.reservation.executor.ReservationService.Simplified, be.recipe.api.reservation.executor.ReservationService, ListReservations, be.recipe.api.executor.AcceptReservation.Command, be.recipe.api.executor.RejectReservation.Command, AcceptReservationCancellationRequest.Command, be.recipe.api.executor.FulfillReservation.Command, MandateService.Simplified, MandateService, ListMandatesByMandateHolder.Command
     {
+        public static void apj()
+        {
+        }
+
         public const string addressKey = "endpoint.executor.v4";
 
         private static readonly CalendarAdapter calendar = new CalendarAdapter();
@@ -50,19 +69,19 @@ namespace be.business.connector.recipe.executor
         {
             ListReservations.Response.Simple b = new ListReservations.Response.Simple
             {
-                prescriptionId = Prescription.RID.prescriptionID(a.getRid()),
-                visibleToExecutors = PrescriptionViewerFormat.parse(a.getVision()),
-                reservationStatus = a.getStatus() != null ? be.recipe.api.reservation.Reservation.Status.valueOf(a.getStatus().name()) : be.recipe.api.reservation.Reservation.Status.NEW,
-                reservationDateTime = toLocalDateTime(a.getCreationDateReservation()),
-                lastChangedReservationDateTime = toLocalDateTime(a.getLastUpdateReservation()),
+                prescriptionRid = Prescription.RID.prescriptionID(a.getRid()),
+                viewer = PrescriptionViewerFormat.parse(a.getVision()),
+                reservationStatus = a.getStatus() != null ? be.recipe.api.reservation.Reservation.Status.valueOf(a.getStatus().name()) : be.recipe.api.reservation.Reservation.Status.REQUESTED,
+                aze = toLocalDateTime(a.getCreationDateReservation()),
+                azf = toLocalDateTime(a.getLastUpdateReservation()),
                 emailAddress = a.getEmailAddress(),
-                phoneNumber = a.getTelephoneNumber(),
-                prescription = toResponse(a.getPrescription())
+                phone = a.getTelephoneNumber(),
+                encryptedPrescription = toResponse(a.getPrescription())
             };
             // Contact preference stays unset when the service sends none.
             if (a.getContactPreference() != null)
             {
-                b.contactPreference = be.recipe.api.reservation.ContactPreference.valueOf(a.getContactPreference().name());
+                b.preferredContact = be.recipe.api.reservation.ContactPreference.valueOf(a.getContactPreference().name());
             }
             return b;
         }
@@ -77,16 +96,16 @@ namespace be.business.connector.recipe.executor
             b.prescriptionType = Prescription.Type.prescriptionType(a.getPrescriptionType());
             b.patientId = Patient.ID.patientID(a.getPatientId());
             b.prescriberId = Prescriber.ID.prescriberID(a.getPrescriberId());
-            b.creationDateTime = toLocalDateTime(a.getCreationDate());
-            b.expirationDate = toLocalDate(a.getExpirationDate());
-            b.encryptedContent = (byte[])a.getPrescription();
-            b.encryptionKey = a.getEncryptionKeyId();
+            b.ayq = toLocalDateTime(a.getCreationDate());
+            b.ayr = toLocalDate(a.getExpirationDate());
+            b.contentBytes = (byte[])a.getPrescription();
+            b.contentKey = a.getEncryptionKeyId();
             // isFeedbackAllowed is unboxed, so a null flag from the service throws.
-            b.isFeedbackAllowed = a.isFeedbackAllowed().booleanValue();
+            b.feedback = a.isFeedbackAllowed().booleanValue();
             // A null prescription status would throw here, because the code never checks for it
             // before calling name().
-            b.status = Prescription.Status.valueOf(a.getPrescriptionStatus().name());
-            b.visibleToExecutors = PrescriptionViewerFormat.parse(a.getVision());
+            b.prescriptionStatus = Prescription.Status.valueOf(a.getPrescriptionStatus().name());
+            b.viewer = PrescriptionViewerFormat.parse(a.getVision());
             return b;
         }
 
@@ -97,7 +116,7 @@ namespace be.business.connector.recipe.executor
         {
             ReservationSortedBy.SortedBy b = new ReservationSortedBy.SortedBy();
             b.setAttribute(toJAXB((be.recipe.api.reservation.Reservation.Attribute)a.attribute));
-            b.setOrder(JAXB.toJAXB(a.order));
+            b.setOrder(JAXB.toJAXB(a.sortOrder));
             return b;
         }
 
@@ -152,7 +171,7 @@ namespace be.business.connector.recipe.executor
         {
             ListOpenPrescriptionsParam b = new ListOpenPrescriptionsParam();
             b.setPatientId(a.patient != null ? a.patient.ToString() : null);
-            b.setMandateHolderId(a.mandateHolder != null ? a.mandateHolder.ToString() : null);
+            b.setMandateHolderId(a.mandateHolderId != null ? a.mandateHolderId.ToString() : null);
             b.setPage(JAXB.to(a.page));
             return b;
         }
@@ -192,7 +211,7 @@ namespace be.business.connector.recipe.executor
             b.setPage(JAXB.to(a.page));
             // Sort options are set only when the caller supplied an array. A null array leaves
             // them unset. An empty array still sets an empty ReservationSortedBy.
-            java8.util.Optional.ofNullable(a.sortOptionsArray).map(toReservationSortedBy()).ifPresent(setSortOptions(b));
+            java8.util.Optional.ofNullable(a.sortings).map(toReservationSortedBy()).ifPresent(setSortOptions(b));
             return b;
         }
 
@@ -265,10 +284,10 @@ namespace be.business.connector.recipe.executor
         }
 
         /// <summary>
-        /// Prescribers returned by the service are always typed QUALIFIED.
+        /// Prescribers returned by the service are always typed DOCTOR (a qualified physician).
         /// </summary>
         private Prescriber fromJAXB(string a) =>
-            new Prescriber.Simple(Prescriber.ID.prescriberID(a), PrescriberType.QUALIFIED);
+            new Prescriber.Simple(Prescriber.ID.prescriberID(a), PrescriberType.DOCTOR);
 
         /// <summary>
         /// Maps the locked-status code onto the not-available-for-delivery code, so callers see one
@@ -299,12 +318,12 @@ namespace be.business.connector.recipe.executor
 
         private ReservationAttribute toJAXB(be.recipe.api.reservation.Reservation.Attribute a)
         {
-            if (a != be.recipe.api.reservation.Reservation.Attribute.CREATION_DATE)
+            if (a != be.recipe.api.reservation.Reservation.Attribute.modificationDate)
             {
                 string c = "Unknown attribute! [" + a + "]";
                 throw new java.lang.IllegalArgumentException(c);
             }
-            return ReservationAttribute.CREATION_DATE_RESERVATION;
+            return ReservationAttribute.MODIFICATION_DATE;
         }
 
         private PartialResult fromJAXB(ListOpenPrescriptionsResult a, object b)
@@ -344,7 +363,7 @@ namespace be.business.connector.recipe.executor
         private be.recipe.services.executor.AcceptReservation toJAXB(be.recipe.api.executor.AcceptReservation a)
         {
             be.recipe.services.executor.AcceptReservation b = new be.recipe.services.executor.AcceptReservation();
-            b.setMessage(a.@message);
+            b.setMessage(a.reservationMessage);
             return b;
         }
 
@@ -388,7 +407,7 @@ namespace be.business.connector.recipe.executor
         private be.recipe.services.executor.RejectReservation toJAXB(be.recipe.api.executor.RejectReservation a)
         {
             be.recipe.services.executor.RejectReservation b = new be.recipe.services.executor.RejectReservation();
-            b.setMessage(a.@message);
+            b.setMessage(a.reservationMessage);
             return b;
         }
 
@@ -408,7 +427,7 @@ namespace be.business.connector.recipe.executor
         private be.recipe.services.executor.FulfillReservation toJAXB(be.recipe.api.executor.FulfillReservation a)
         {
             be.recipe.services.executor.FulfillReservation b = new be.recipe.services.executor.FulfillReservation();
-            b.setMessage(a.messageToPatient);
+            b.setMessage(a.reservationMessage);
             return b;
         }
 
@@ -577,7 +596,7 @@ namespace be.business.connector.recipe.executor
         {
             GetPrescriptionStatusParam b = new GetPrescriptionStatusParam();
             // The RID is set without a null guard, so a null prescriptionID throws here.
-            b.setRid(_.prescriptionID.ToString());
+            b.setRid(_.rid.ToString());
             return b;
         }
 
@@ -639,7 +658,7 @@ namespace be.business.connector.recipe.executor
 
         public virtual void update(be.recipe.api.executor.AcceptReservation request)
         {
-            UpdateReservationParam updateReservationParam = updateReservationParams(request.rid);
+            UpdateReservationParam updateReservationParam = updateReservationParams(request.prescriptionRid);
             updateReservationParam.setAccept(toJAXB(request));
             // Accept checks its sub-result for rejection. Reject and fulfill below do not inspect
             // their results.
@@ -648,21 +667,21 @@ namespace be.business.connector.recipe.executor
 
         public virtual void update(be.recipe.api.executor.RejectReservation request)
         {
-            UpdateReservationParam updateReservationParam = updateReservationParams(request.rid);
+            UpdateReservationParam updateReservationParam = updateReservationParams(request.prescriptionRid);
             updateReservationParam.setReject(toJAXB(request));
             update(updateReservationParam, global::ikvm.@internal.ClassLiteral<be.recipe.api.executor.RejectReservation>.Value);
         }
 
         public virtual void update(AcceptReservationCancellationRequest request)
         {
-            UpdateReservationParam updateReservationParam = updateReservationParams(request.rid);
+            UpdateReservationParam updateReservationParam = updateReservationParams(request.axo);
             updateReservationParam.setAcceptCancellationRequest(toJAXB(request));
             fromJAXB(update(updateReservationParam, global::ikvm.@internal.ClassLiteral<AcceptReservationCancellationRequest>.Value).getAcceptReservationCancellationResult(), (object)request);
         }
 
         public virtual void update(be.recipe.api.executor.FulfillReservation request)
         {
-            UpdateReservationParam updateReservationParam = updateReservationParams(request.rid);
+            UpdateReservationParam updateReservationParam = updateReservationParams(request.prescriptionRid);
             updateReservationParam.setFulfill(toJAXB(request));
             update(updateReservationParam, global::ikvm.@internal.ClassLiteral<be.recipe.api.executor.FulfillReservation>.Value);
         }

@@ -18,6 +18,11 @@ namespace be.business.connector.recipe.patient
     using global::javax.xml.ws;
     using global::org.joda.time;
     using global::org.perf4j.aop;
+    using CreateReservationResponse = global::be.belvilio.draratro.recipe.protocol.v4.CreateReservationResponse;
+    using GetPrescriptionStatusResponse = global::be.belvilio.draratro.recipe.protocol.v4.GetPrescriptionStatusResponse;
+    using GetVisionResponse = global::be.belvilio.draratro.recipe.protocol.v4.GetVisionResponse;
+    using ListOpenRidsResponse = global::be.belvilio.draratro.recipe.protocol.v4.ListOpenRidsResponse;
+    using RevokePrescriptionResponse = global::be.belvilio.draratro.recipe.protocol.v4.RevokePrescriptionResponse;
 
     /// <summary>
     /// Implementation of the Recipe Patient Client Business Connector

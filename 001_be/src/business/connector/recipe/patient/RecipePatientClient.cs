@@ -15,7 +15,7 @@ namespace be.business.connector.recipe.patient
 
 		/// <summary>
 		/// Gives the version used by addLegacy. Every constructor sets it to a supplier that
-		/// returns V1. It is public and mutable, so a caller can swap it for another
+		/// returns ONE (version 1). It is public and mutable, so a caller can swap it for another
 		/// CreateReservationVersion. The value is cast, so a supplier returning anything else fails
 		/// with a cast error in toJAXBLegacy.
 		/// </summary>
@@ -40,22 +40,22 @@ namespace be.business.connector.recipe.patient
 		{
 			be.recipe.api.patient.ListPrescriptions.Response.Encrypted.Simple response = be.recipe.api.patient.ListPrescriptions.Response.Encrypted.Simple.response(be.recipe.api.Prescription.RID.prescriptionID(openPrescriptions.getRid()));
 			// Sets the same rid value the factory call above was given.
-			response.prescription = be.recipe.api.Prescription.RID.prescriptionID(openPrescriptions.getRid());
-			response.patient = be.recipe.api.patient.Patient.ID.patientID(openPrescriptions.getPatientId());
-			response.prescriber = be.recipe.api.prescriber.Prescriber.ID.prescriberID(openPrescriptions.getPrescriberId());
-			response.type = be.recipe.api.Prescription.Type.prescriptionType(openPrescriptions.getPrescriptionType());
+			response.prescriptionRid = be.recipe.api.Prescription.RID.prescriptionID(openPrescriptions.getRid());
+			response.patientId = be.recipe.api.patient.Patient.ID.patientID(openPrescriptions.getPatientId());
+			response.prescriberId = be.recipe.api.prescriber.Prescriber.ID.prescriberID(openPrescriptions.getPrescriberId());
+			response.prescriptionType = be.recipe.api.Prescription.Type.prescriptionType(openPrescriptions.getPrescriptionType());
 			// Matches by constant name; a status the API enum lacks throws
 			// IllegalArgumentException.
-			response.status = be.recipe.api.Prescription.Status.valueOf(openPrescriptions.getPrescriptionStatus().name());
-			response.expiration = AbstractRecipeClient.toLocalDate(openPrescriptions.getExpirationDate());
-			response.creationDate = AbstractRecipeClient.toLocalDateTime(openPrescriptions.getCreationDate());
+			response.prescriptionStatus = be.recipe.api.Prescription.Status.valueOf(openPrescriptions.getPrescriptionStatus().name());
+			response.axf = AbstractRecipeClient.toLocalDate(openPrescriptions.getExpirationDate());
+			response.axa = AbstractRecipeClient.toLocalDateTime(openPrescriptions.getCreationDate());
 			// The vision string is parsed into viewers; PrescriptionViewerFormat.toString produces
 			// that string on the way out in toJAXB(PutVisionExecutors.Request).
-			response.vision = be.business.connector.recipe.utils.PrescriptionViewerFormat.parse(openPrescriptions.getVision());
-			response.visionOtherPrescribers = be.business.connector.recipe.utils.JAXB.from(openPrescriptions.getVisionOtherPrescribers());
+			response.viewer = be.business.connector.recipe.utils.PrescriptionViewerFormat.parse(openPrescriptions.getVision());
+			response.vision = be.business.connector.recipe.utils.JAXB.from(openPrescriptions.getVisionOtherPrescribers());
 			// The reservation is present only when reservedAtNihii is non-null. Other reservation
 			// fields without a nihii are dropped.
-			response.reservation = global::java8.util.Optional.ofNullable(openPrescriptions.getReservedAtNihii()).map(new RecipePatientClient.ReservationFunction(openPrescriptions));
+			response.reservationOption = global::java8.util.Optional.ofNullable(openPrescriptions.getReservedAtNihii()).map(new RecipePatientClient.ReservationFunction(openPrescriptions));
 			return response;
 		}
 
@@ -71,7 +71,7 @@ namespace be.business.connector.recipe.patient
 		{
 			be.recipe.services.core.PrescriptionSortedBy.SortedBy sortedBy2 = new be.recipe.services.core.PrescriptionSortedBy.SortedBy();
 			sortedBy2.setAttribute(toJAXB((be.recipe.api.Prescription.Attribute)sortedBy.attribute));
-			sortedBy2.setOrder(be.business.connector.recipe.utils.JAXB.toJAXB(sortedBy.order));
+			sortedBy2.setOrder(be.business.connector.recipe.utils.JAXB.toJAXB(sortedBy.sortOrder));
 			return sortedBy2;
 		}
 
@@ -87,17 +87,17 @@ namespace be.business.connector.recipe.patient
 		private be.recipe.services.patient.CreateReservationParam toJAXB(be.recipe.api.patient.AddReservation request)
 		{
 			be.recipe.services.patient.CreateReservationParam createReservationParam = new be.recipe.services.patient.CreateReservationParam();
-			createReservationParam.setRid(((be.recipe.api.text.ExtendableString)request.rid).toString());
+			createReservationParam.setRid(((be.recipe.api.text.ExtendableString)request.ridValue).toString());
 			// A missing executor is sent as null; the service decides whether that is allowed.
-			createReservationParam.setExecutorId((string)global::java8.util.Optional.ofNullable(request.executor).map(AbstractRecipeClient.toText()).orElse(null));
-			createReservationParam.setEmailAddress(request.email);
-			createReservationParam.setTelephoneNumber(request.phone);
+			createReservationParam.setExecutorId((string)global::java8.util.Optional.ofNullable(request.executorIdValue).map(AbstractRecipeClient.toText()).orElse(null));
+			createReservationParam.setEmailAddress(request.emailValue);
+			createReservationParam.setTelephoneNumber(request.phoneNumberValue);
 			// Contact preference is mapped by name. When it is null, the field is left unset
 			// rather than cleared.
-			global::java8.util.Optional.ofNullable(request.contactPreference).map(AbstractRecipeClient.toName()).map(RecipePatientClient.toContactPreference()).ifPresent(RecipePatientClient.setContactPreference(createReservationParam));
-			// Always V2 here. toJAXBLegacy calls this method and then overwrites the version, so
+			global::java8.util.Optional.ofNullable(request.contactPreferenceValue).map(AbstractRecipeClient.toName()).map(RecipePatientClient.toContactPreference()).ifPresent(RecipePatientClient.setContactPreference(createReservationParam));
+			// Always TWO (version 2) here. toJAXBLegacy calls this method and then overwrites the version, so
 			// this line must stay before that override.
-			createReservationParam.setVersion(be.recipe.services.patient.CreateReservationVersion.V2);
+			createReservationParam.setVersion(be.recipe.services.patient.CreateReservationVersion.TWO);
 			return createReservationParam;
 		}
 
@@ -138,8 +138,8 @@ namespace be.business.connector.recipe.patient
 		private be.recipe.services.patient.CreateReservationParam toJAXBLegacy(be.recipe.api.patient.AddReservation request)
 		{
 			be.recipe.services.patient.CreateReservationParam createReservationParam = this.toJAXB(request);
-			// Runs after toJAXB so the supplier's version replaces the V2 set there. With the
-			// default supplier this sends V1, and every other field is the same as in the V2
+			// Runs after toJAXB so the supplier's version replaces the TWO set there. With the
+			// default supplier this sends ONE, and every other field is the same as in the TWO
 			// request.
 			createReservationParam.setVersion((be.recipe.services.patient.CreateReservationVersion)this.legacyCreateReservationVersion.get());
 			return createReservationParam;
@@ -236,18 +236,18 @@ namespace be.business.connector.recipe.patient
 		}
 
 		/// <summary>
-		/// Only creation and expiration date can be sorted on. Any other attribute throws
+		/// Only prescription date and reservation modification date can be sorted on. Any other attribute throws
 		/// IllegalArgumentException before a request is built.
 		/// </summary>
 		private be.recipe.services.core.PrescriptionAttribute toJAXB(be.recipe.api.Prescription.Attribute attribute)
 		{
-			if (attribute == be.recipe.api.Prescription.Attribute.CREATION_DATE)
+			if (attribute == be.recipe.api.Prescription.Attribute.prescriptionDate)
 			{
-				return be.recipe.services.core.PrescriptionAttribute.CREATION_DATE;
+				return be.recipe.services.core.PrescriptionAttribute.PRESCRIPTION_DATE;
 			}
-			if (attribute == be.recipe.api.Prescription.Attribute.EXPIRATION_DATE)
+			if (attribute == be.recipe.api.Prescription.Attribute.reservationModificationDate)
 			{
-				return be.recipe.services.core.PrescriptionAttribute.EXPIRATION_DATE;
+				return be.recipe.services.core.PrescriptionAttribute.RESERVATION_MODIFICATION_DATE;
 			}
 			string text = new global::java.lang.StringBuilder().append("Unknown attribute! [").append((object)attribute).append("]").toString();
 			throw new global::java.lang.IllegalArgumentException(text);
@@ -302,7 +302,7 @@ namespace be.business.connector.recipe.patient
 		{
 			be.recipe.services.patient.GetExecutorProfileParam getExecutorProfileParam = new be.recipe.services.patient.GetExecutorProfileParam();
 			// A null executor is sent as null.
-			getExecutorProfileParam.setExecutorId((string)global::java8.util.Optional.ofNullable(request.executor).map(AbstractRecipeClient.toText()).orElse(null));
+			getExecutorProfileParam.setExecutorId((string)global::java8.util.Optional.ofNullable(request.executorId).map(AbstractRecipeClient.toText()).orElse(null));
 			return getExecutorProfileParam;
 		}
 
@@ -417,11 +417,11 @@ namespace be.business.connector.recipe.patient
 		private static be.recipe.services.patient.ContactDetails toJAXB(be.recipe.api.patient.UpdateContactDetails request)
 		{
 			be.recipe.services.patient.ContactDetails contactDetails = new be.recipe.services.patient.ContactDetails();
-			contactDetails.setEmailAddress(request.email);
-			contactDetails.setTelephoneNumber(request.phone);
+			contactDetails.setEmailAddress(request.emailValue);
+			contactDetails.setTelephoneNumber(request.phoneNumberValue);
 			// Unlike the reservation path, a null preference here is set explicitly to null on the
 			// contact details.
-			contactDetails.setContactPreference((be.recipe.services.core.ContactPreference)global::java8.util.Optional.ofNullable(request.contactPreference).map(AbstractRecipeClient.toName()).map(RecipePatientClient.toContactPreference()).orElse(null));
+			contactDetails.setContactPreference((be.recipe.services.core.ContactPreference)global::java8.util.Optional.ofNullable(request.contactPreferenceValue).map(AbstractRecipeClient.toName()).map(RecipePatientClient.toContactPreference()).orElse(null));
 			return contactDetails;
 		}
 
@@ -485,9 +485,9 @@ namespace be.business.connector.recipe.patient
 
 		private be.recipe.api.prescriber.Prescriber fromJAXB(long nihii)
 		{
-			// Every prescriber read from a prescription is typed as PHYSICIAN, whatever its
+			// Every prescriber read from a prescription is typed as DOCTOR, whatever its
 			// number. For example, 12345678 becomes prescriber ID "12345678".
-			return new be.recipe.api.prescriber.Prescriber.Simple(be.recipe.api.prescriber.Prescriber.ID.prescriberID(java.lang.Long.toString(nihii)), be.recipe.api.prescriber.PrescriberType.PHYSICIAN);
+			return new be.recipe.api.prescriber.Prescriber.Simple(be.recipe.api.prescriber.Prescriber.ID.prescriberID(java.lang.Long.toString(nihii)), be.recipe.api.prescriber.PrescriberType.DOCTOR);
 		}
 
 		private global::java8.util.function.Function toGetPrescriptionReservationResponse(be.recipe.api.Prescription.Encrypted encryptedPrescription)
@@ -541,7 +541,7 @@ namespace be.business.connector.recipe.patient
 		private be.recipe.services.patient.RevokePrescriptionParam toJAXB(be.recipe.api.patient.RevokePrescription request)
 		{
 			be.recipe.services.patient.RevokePrescriptionParam revokePrescriptionParam = new be.recipe.services.patient.RevokePrescriptionParam();
-			revokePrescriptionParam.setRid(((be.recipe.api.text.ExtendableString)request.rid).toString());
+			revokePrescriptionParam.setRid(((be.recipe.api.text.ExtendableString)request.ridValue).toString());
 			// The service is always sent the fixed reason "-". The request's own fields are not
 			// used for the reason.
 			revokePrescriptionParam.setReason("-");
@@ -651,7 +651,7 @@ namespace be.business.connector.recipe.patient
 		}
 
 		/// <summary>
-		/// All constructors use the same endpoint key and install the V1 legacy supplier.
+		/// All constructors use the same endpoint key and install the ONE (version 1) legacy supplier.
 		/// </summary>
 		public RecipePatientClient() : base("endpoint.patient.v4")
 		{
@@ -716,7 +716,7 @@ namespace be.business.connector.recipe.patient
 
 		public virtual be.recipe.api.patient.UpdateContactDetails.Response update(be.recipe.api.patient.UpdateContactDetails request)
 		{
-			be.recipe.services.patient.UpdateReservationParam updateReservationParam = this.updateReservationParams(request.prescription);
+			be.recipe.services.patient.UpdateReservationParam updateReservationParam = this.updateReservationParams(request.ridValue);
 			updateReservationParam.setContactDetails(RecipePatientClient.toJAXB(request));
 			// A rejected contact-details update throws Rejected; success returns an empty marker
 			// response.
@@ -769,7 +769,7 @@ namespace be.business.connector.recipe.patient
 
 			public object get()
 			{
-				return be.recipe.services.patient.CreateReservationVersion.V1;
+				return be.recipe.services.patient.CreateReservationVersion.ONE;
 			}
 		}
 
@@ -787,16 +787,16 @@ namespace be.business.connector.recipe.patient
 			public be.recipe.api.patient.ListPrescriptions.Response.Reservation apply(string nihii)
 			{
 				be.recipe.api.patient.ListPrescriptions.Response.Reservation.Simple simple = new be.recipe.api.patient.ListPrescriptions.Response.Reservation.Simple();
-				simple.nihii = be.recipe.api.executor.Executor.ID.executorId(this.openPrescriptions.getReservedAtNihii());
+				simple.executorIdValue = be.recipe.api.executor.Executor.ID.executorId(this.openPrescriptions.getReservedAtNihii());
 				// Date, status and update flag stay at their defaults when the service omits them.
 				// Preference, email, phone and feedback are copied even when null.
 				global::java8.util.Optional.ofNullable(this.openPrescriptions.getReservationDateTime()).ifPresent(new RecipePatientClient.ReservationFunction.ReservationDateTimeConsumer(simple));
 				global::java8.util.Optional.ofNullable(this.openPrescriptions.getReservationStatus()).ifPresent(new RecipePatientClient.ReservationFunction.ReservationStatusConsumer(simple));
 				global::java8.util.Optional.ofNullable(this.openPrescriptions.isReservationHasUpdates()).ifPresent(new RecipePatientClient.ReservationFunction.ReservationHasUpdatesConsumer(simple));
-				simple.preference = be.business.connector.recipe.utils.JAXB.from(this.openPrescriptions.getContactPreference());
-				simple.email = this.openPrescriptions.getEmailAddress();
-				simple.phone = this.openPrescriptions.getTelephoneNumber();
-				simple.patientFeedback = this.openPrescriptions.getFeedbackToPatient();
+				simple.contactPreferenceValue = be.business.connector.recipe.utils.JAXB.from(this.openPrescriptions.getContactPreference());
+				simple.emailValue = this.openPrescriptions.getEmailAddress();
+				simple.phoneNumberValue = this.openPrescriptions.getTelephoneNumber();
+				simple.feedbackToPatientValue = this.openPrescriptions.getFeedbackToPatient();
 				return simple;
 			}
 
@@ -818,7 +818,7 @@ namespace be.business.connector.recipe.patient
 				{
 					// Goes through the zone conversion above, so the reservation time depends on
 					// the host zone.
-					this.reservation.dateTime = RecipePatientClient.fromJAXB(dateTime);
+					this.reservation.creationDateTimeValue = RecipePatientClient.fromJAXB(dateTime);
 				}
 
 				public void accept(object value)
@@ -840,7 +840,7 @@ namespace be.business.connector.recipe.patient
 				{
 					// Matches by constant name, so both ReservationStatus enums must share names,
 					// or valueOf throws IllegalArgumentException.
-					this.reservation.status = be.recipe.api.reservation.Reservation.Status.valueOf(status.name());
+					this.reservation.statusValue = be.recipe.api.reservation.Reservation.Status.valueOf(status.name());
 				}
 
 				public void accept(object value)
@@ -862,7 +862,7 @@ namespace be.business.connector.recipe.patient
 				{
 					// Unboxed safely here, because Optional only calls this consumer for a
 					// non-null value.
-					this.reservation.hasUpdates = hasUpdates.booleanValue();
+					this.reservation.hasUpdatesValue = hasUpdates.booleanValue();
 				}
 
 				public void accept(object value)

@@ -44,6 +44,10 @@ namespace be.business.connector.recipe.prescriber
 		protected internal be.recipe.api.PrescriptionContent.Factory prescriptionContentFactory;
 		public readonly be.recipe.api.prescriber.PrescriptionService.Ciphering.Simplified target;
 
+		public static void asd()
+		{
+		}
+
 		public AbstractPrescriberIntegrationModule()
 		{
 			try

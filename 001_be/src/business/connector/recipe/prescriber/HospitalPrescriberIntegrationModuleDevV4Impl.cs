@@ -20,6 +20,9 @@ using org.apache.commons.collections;
 using org.apache.commons.lang;
 using org.perf4j.aop;
 using org.slf4j;
+using GetPrescriptionStatus = be.recipe.services.prescriber.GetPrescriptionStatus;
+using RevokePrescription = be.recipe.services.prescriber.RevokePrescription;
+using CreatePrescription = be.recipe.services.prescriber.CreatePrescription;
 
 namespace be.business.connector.recipe.prescriber
 {
@@ -161,9 +164,9 @@ namespace be.business.connector.recipe.prescriber
 
 		public HospitalPrescriberIntegrationModuleDevV4Impl()
 		{
-			// The encryption helper shares the static key cache with prepareCreatePrescription, so
+			// The encryption helper shares the module's key cache with prepareCreatePrescription, so
 			// keys fetched there are reused.
-			this.encryptionUtils = new PrescriberEncryptionUtils(PropertyHandler.getInstance(), EncryptionUtils.getInstance(), AbstractPrescriberIntegrationModule.keyCache);
+			this.encryptionUtils = new PrescriberEncryptionUtils(PropertyHandler.getInstance(), EncryptionUtils.getInstance(), this.keyCache);
 		}
 
 		private string getDefaultExpirationDate()
@@ -216,10 +219,10 @@ namespace be.business.connector.recipe.prescriber
 			this.getEtkHelper().getSystemETK();
 			// Keys are cached per patient id. Only the first preparation for a patient asks KGSS,
 			// and later calls reuse that key whatever prescriptionType is passed.
-			if (!AbstractPrescriberIntegrationModule.keyCache.containsKey(patientId))
+			if (!this.keyCache.containsKey(patientId))
 			{
 				KeyResult value = this.getNewKeyFromKgss(prescriptionType, StandaloneRequestorProvider.getRequestorIdInformation(), null, patientId, ((EncryptionToken)this.getEtkHelper().getSystemETK().get(0)).getEncoded());
-				AbstractPrescriberIntegrationModule.keyCache.put(patientId, value);
+				this.keyCache.put(patientId, value);
 			}
 			try
 			{

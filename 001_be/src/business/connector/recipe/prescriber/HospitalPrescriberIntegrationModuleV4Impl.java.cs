@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Text;
 using be.business.connector.common;
-using be.business.connector.common.domain;
 using be.business.connector.common.module;
 using be.business.connector.core.domain;
 using be.business.connector.core.exceptions;
@@ -29,6 +28,17 @@ using org.perf4j.aop;
 using org.slf4j;
 using DateTime = org.joda.time.DateTime;
 using FileUtils = org.apache.commons.io.FileUtils;
+using ListPrescriptions = be.recipe.api.prescriber.ListPrescriptions;
+using GetPrescription = be.recipe.api.prescriber.GetPrescription;
+using PutVisionOtherPrescribers = be.recipe.api.prescriber.PutVisionOtherPrescribers;
+using VisionOtherPrescribers = be.recipe.api.prescriber.VisionOtherPrescribers;
+using GetPrescriptionStatusResponse = be.belvilio.draratro.recipe.protocol.v4.GetPrescriptionStatusResponse;
+using ListRidsHistoryResponse = be.belvilio.draratro.recipe.protocol.v4.ListRidsHistoryResponse;
+using ListOpenRidsResponse = be.belvilio.draratro.recipe.protocol.v4.ListOpenRidsResponse;
+using CreatePrescriptionResponse = be.belvilio.draratro.recipe.protocol.v4.CreatePrescriptionResponse;
+using SendNotificationResponse = be.belvilio.draratro.recipe.protocol.v4.SendNotificationResponse;
+using RevokePrescriptionResponse = be.belvilio.draratro.recipe.protocol.v4.RevokePrescriptionResponse;
+using ListFeedbacksResponse = be.belvilio.draratro.recipe.protocol.v4.ListFeedbacksResponse;
 
 namespace be.business.connector.recipe.prescriber
 {

@@ -1064,9 +1064,9 @@ namespace be.business.connector.recipe.prescriber
 		[global::IKVM.Attributes.HideFromJava]
 		be.recipe.api.Prescription be.recipe.api.prescriber.GetPrescription.Command.@get(be.recipe.api.prescriber.GetPrescription getPrescription)
 		{
-			// This delegates to the interface's default get, with this module acting as the
-			// command.
-			return be.recipe.api.prescriber.GetPrescription.Command.__DefaultMethods.@get(this, getPrescription);
+			// This delegates to the module's own get, which reads through the prescription
+			// service chain.
+			return this.@get(getPrescription);
 		}
 	}
 }

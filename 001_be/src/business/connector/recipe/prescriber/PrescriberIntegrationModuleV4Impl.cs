@@ -22,6 +22,15 @@ using DateTime = org.joda.time.DateTime;
 using File = java.io.File;
 using FileUtils = org.apache.commons.io.FileUtils;
 using StringUtils = org.apache.commons.lang.StringUtils;
+using GetPrescriptionStatusResponse = be.belvilio.draratro.recipe.protocol.v4.GetPrescriptionStatusResponse;
+using ListOpenRidsResponse = be.belvilio.draratro.recipe.protocol.v4.ListOpenRidsResponse;
+using ListRidsHistoryResponse = be.belvilio.draratro.recipe.protocol.v4.ListRidsHistoryResponse;
+using CreatePrescriptionResponse = be.belvilio.draratro.recipe.protocol.v4.CreatePrescriptionResponse;
+using ListFeedbacksResponse = be.belvilio.draratro.recipe.protocol.v4.ListFeedbacksResponse;
+using RevokePrescriptionResponse = be.belvilio.draratro.recipe.protocol.v4.RevokePrescriptionResponse;
+using SendNotificationResponse = be.belvilio.draratro.recipe.protocol.v4.SendNotificationResponse;
+using ListPrescriptions = be.recipe.api.prescriber.ListPrescriptions;
+using VisionOtherPrescribers = be.recipe.api.prescriber.VisionOtherPrescribers;
 
 namespace be.business.connector.recipe.prescriber
 {

@@ -151,13 +151,13 @@ namespace be.business.connector.recipe.prescriber
 			listPrescriptionsParam.setBetween(this.toJAXB(a.between));
 			listPrescriptionsParam.setExpiringBetween(this.toJAXB(a.expiringBetween));
 			listPrescriptionsParam.setPrescriberId(this.toJAXB(a.prescriberId));
-			// A page is only sent when the window limit is positive; with a limit of zero or less
+			// A page is only sent when the window count is positive; with a count of zero or less
 			// no paging information goes to the server.
-			if (a.window.limit > 0)
+			if (a.window.windowCount > 0)
 			{
 				listPrescriptionsParam.setPage(this.toJAXB(a.window));
 			}
-			listPrescriptionsParam.setSortOptions(global::be.business.connector.recipe.utils.JAXB.toJAXB(a.sortOptions));
+			listPrescriptionsParam.setSortOptions(global::be.business.connector.recipe.utils.JAXB.toJAXB(a.sorting));
 			return listPrescriptionsParam;
 		}
 
@@ -166,15 +166,15 @@ namespace be.business.connector.recipe.prescriber
 		private static global::be.recipe.api.prescriber.ListPrescriptions.Response.Encrypted toResponse(global::be.recipe.services.prescriber.ListPrescriptionsResult.Partial.Prescription a)
 		{
 			global::be.recipe.api.prescriber.ListPrescriptions.Response.Encrypted.Simple simple = global::be.recipe.api.prescriber.ListPrescriptions.Response.Encrypted.Simple.response(global::be.recipe.api.Prescription.RID.prescriptionID(a.getRid()));
-			simple.date = fromJAXB(a.getDate());
-			simple.validUntil = fromJAXB(a.getValidUntil());
-			simple.status = global::be.recipe.api.Prescription.Status.valueOf(a.getStatus().name());
-			simple.prescriber = toPrescriber(a.getPrescriber());
+			simple.prescriptionCreationDate = fromJAXB(a.getDate());
+			simple.prescriptionExpirationDate = fromJAXB(a.getValidUntil());
+			simple.prescriptionStatus = global::be.recipe.api.Prescription.Status.valueOf(a.getStatus().name());
+			simple.prescriptionPrescriber = toPrescriber(a.getPrescriber());
 			// The visibility setting is optional in the answer and stays null when absent; status,
 			// by contrast, is converted unconditionally and must be present.
-			simple.visionOtherPrescribers = ((object)a.getVisionOtherPrescribers() == null) ? null : global::be.recipe.api.prescriber.VisionOtherPrescribers.valueOf(a.getVisionOtherPrescribers().name());
+			simple.prescriptionVisionOtherPrescribers = ((object)a.getVisionOtherPrescribers() == null) ? null : global::be.recipe.api.prescriber.VisionOtherPrescribers.valueOf(a.getVisionOtherPrescribers().name());
 			simple.encryptedContent = a.getEncryptedContent();
-			simple.encryptionKey = a.getEncryptionKey();
+			simple.contentKey = a.getEncryptionKey();
 			return simple;
 		}
 
@@ -280,12 +280,12 @@ namespace be.business.connector.recipe.prescriber
 		private global::be.recipe.services.core.Page toJAXB(global::be.recipe.api.series.Window a)
 		{
 			// The page starts from the factory defaults and only its page number is replaced; the
-			// number is limit divided by offset as BigInteger integer division, for example a
-			// limit of 20 and an offset of 10 give page 2.
+			// number is the offset divided by the count as BigInteger integer division, for example
+			// an offset of 20 and a count of 10 give page 2.
 			global::be.recipe.services.core.Page page = global::be.recipe.services.core.PageFactory.defaultPage();
-			global::java.math.BigInteger bigInteger = global::java.math.BigInteger.valueOf((long)a.limit);
-			global::java.math.BigInteger bigInteger2 = global::java.math.BigInteger.valueOf((long)a.offset);
-			page.setPageNumber(bigInteger.divide(bigInteger2));
+			global::java.math.BigInteger bigInteger = global::java.math.BigInteger.valueOf((long)a.windowCount);
+			global::java.math.BigInteger bigInteger2 = global::java.math.BigInteger.valueOf((long)a.windowOffset);
+			page.setPageNumber(bigInteger2.divide(bigInteger));
 			return page;
 		}
 
@@ -440,17 +440,17 @@ namespace be.business.connector.recipe.prescriber
 		private global::be.recipe.services.prescriber.CreatePrescriptionParam toJAXB(global::be.recipe.api.prescriber.CreatePrescription a)
 		{
 			global::be.recipe.services.prescriber.CreatePrescriptionParam createPrescriptionParam = new global::be.recipe.services.prescriber.CreatePrescriptionParam();
-			createPrescriptionParam.setPatientId(((global::be.recipe.api.text.ExtendableString)((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.prescription).patient.id()).toString());
-			createPrescriptionParam.setPrescription(((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.prescription).encryptedContent);
-			createPrescriptionParam.setPrescriptionType(((global::be.recipe.api.text.ExtendableString)((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.prescription).type).toString());
-			createPrescriptionParam.setFeedbackRequested(((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.prescription).feedbackAllowed);
-			createPrescriptionParam.setKeyId(((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.prescription).encryptionKeyId);
+			createPrescriptionParam.setPatientId(((global::be.recipe.api.text.ExtendableString)((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.customizations).patient.id()).toString());
+			createPrescriptionParam.setPrescription(((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.customizations).encryptedContent);
+			createPrescriptionParam.setPrescriptionType(((global::be.recipe.api.text.ExtendableString)((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.customizations).type).toString());
+			createPrescriptionParam.setFeedbackRequested(((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.customizations).feedbackAllowed);
+			createPrescriptionParam.setKeyId(((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.customizations).encryptionKeyId);
 			// A thread-local expiration date, when set, takes precedence over the one in the
 			// specification; the supplier is only consulted when the thread-local value is null,
 			// and it yields null when the specification carries no date either.
 			createPrescriptionParam.setExpirationDate((string)global::java8.util.Optional.ofNullable(global::be.recipe.api.ThreadLocals.expirationDate()).orElseGet(new ExpirationDateSupplier(this, a)));
-			createPrescriptionParam.setVision(this.toJAXB(((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.prescription).visibleToExecutor));
-			createPrescriptionParam.setVisionOtherPrescribers(toJAXB(((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.prescription).visionOtherPrescribers));
+			createPrescriptionParam.setVision(this.toJAXB(((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.customizations).visibleToExecutor));
+			createPrescriptionParam.setVisionOtherPrescribers(toJAXB(((global::be.recipe.api.Prescription.Encrypted.Specification)(object)a.customizations).visionOtherPrescribers));
 			return createPrescriptionParam;
 		}
 
@@ -465,7 +465,7 @@ namespace be.business.connector.recipe.prescriber
 			global::be.belvilio.draratro.recipe.protocol.v4.CreatePrescriptionRequest createPrescriptionRequest = new global::be.belvilio.draratro.recipe.protocol.v4.CreatePrescriptionRequest();
 			// The administrative information is sent outside the encrypted block, next to the
 			// secured content.
-			createPrescriptionRequest.setAdministrativeInformation(this.translate(a, b.prescription));
+			createPrescriptionRequest.setAdministrativeInformation(this.translate(a, b.customizations));
 			createPrescriptionRequest.setSecuredCreatePrescriptionRequest(content(encrypt(a)));
 			createPrescriptionRequest.setProgramId(this.programId());
 			createPrescriptionRequest.setId((string)traceId.get());
@@ -594,7 +594,7 @@ namespace be.business.connector.recipe.prescriber
 		private global::be.recipe.services.prescriber.RevokePrescriptionParam toJAXB(global::be.recipe.api.prescriber.RevokePrescription a)
 		{
 			global::be.recipe.services.prescriber.RevokePrescriptionParam revokePrescriptionParam = new global::be.recipe.services.prescriber.RevokePrescriptionParam();
-			revokePrescriptionParam.setRid(((global::be.recipe.api.text.ExtendableString)a.rid).toString());
+			revokePrescriptionParam.setRid(((global::be.recipe.api.text.ExtendableString)a.ridValue).toString());
 			// A fixed placeholder reason is sent on every revocation.
 			revokePrescriptionParam.setReason("-");
 			return revokePrescriptionParam;
@@ -889,7 +889,7 @@ namespace be.business.connector.recipe.prescriber
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public virtual string get()
 			{
-				bool flag = (object)((global::be.recipe.api.Prescription.Encrypted.Specification)(object)request.prescription).expirationDate != null;
+				bool flag = (object)((global::be.recipe.api.Prescription.Encrypted.Specification)(object)request.customizations).expirationDate != null;
 				string result;
 				if (!flag)
 				{
@@ -897,7 +897,7 @@ namespace be.business.connector.recipe.prescriber
 				}
 				else
 				{
-					result = ((global::be.recipe.api.Prescription.Encrypted.Specification)(object)request.prescription).expirationDate.toString();
+					result = ((global::be.recipe.api.Prescription.Encrypted.Specification)(object)request.customizations).expirationDate.toString();
 				}
 				return result;
 			}

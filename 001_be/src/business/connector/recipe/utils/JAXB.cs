@@ -17,7 +17,7 @@ namespace be.business.connector.recipe.utils
             be.recipe.services.core.Page defaultPage = be.recipe.services.core.PageFactory.defaultPage();
             // Subtracts one from the incoming number before sending it, so 1 becomes 0 and 3
             // becomes 2. No lower bound is checked here, so 0 would be sent as -1.
-            defaultPage.setPageNumber(java.math.BigInteger.valueOf((long)(from.bfv - 1)));
+            defaultPage.setPageNumber(java.math.BigInteger.valueOf((long)(from.number - 1)));
             return defaultPage;
         }
 
@@ -28,9 +28,9 @@ namespace be.business.connector.recipe.utils
             switch (SwitchMaps.OrderSwitch[from.ordinal()])
             {
                 case 1:
-                    return be.recipe.services.core.SortOrder.dyr;
+                    return be.recipe.services.core.SortOrder.ASCENDING;
                 case 2:
-                    return be.recipe.services.core.SortOrder.dys;
+                    return be.recipe.services.core.SortOrder.DESCENDING;
             }
             string msg = new java.lang.StringBuilder().append("Unknown order! [").append(from).append("]").toString();
             throw new java.lang.IllegalArgumentException(msg);
@@ -90,10 +90,10 @@ namespace be.business.connector.recipe.utils
         private static be.recipe.services.core.PrescriptionSortedBy.SortedBy toJAXB(SortedBy sb)
         {
             be.recipe.services.core.PrescriptionSortedBy.SortedBy sortedBy = new be.recipe.services.core.PrescriptionSortedBy.SortedBy();
-            Prescription.Attribute attr = (Prescription.Attribute)sb.bgb;
+            Prescription.Attribute attr = (Prescription.Attribute)sb.attribute;
             be.recipe.services.core.PrescriptionAttribute value = toJAXB(attr);
             sortedBy.setAttribute(value);
-            sortedBy.setOrder(toJAXB(sb.bgc));
+            sortedBy.setOrder(toJAXB(sb.sortOrder));
             return sortedBy;
         }
 
@@ -123,7 +123,7 @@ namespace be.business.connector.recipe.utils
         {
             // Only strings matching the viewer format's pattern are converted. Everything else is
             // returned unchanged as the original string.
-            if (java.lang.String.instancehelper_matches(value, PrescriptionViewerFormat.auz.pattern()))
+            if (java.lang.String.instancehelper_matches(value, PrescriptionViewerFormat.executor_id.pattern()))
             {
                 return PrescriptionViewerFormat.parse(value);
             }
@@ -147,9 +147,9 @@ namespace be.business.connector.recipe.utils
             switch (SwitchMaps.AttributeSwitch[o0.ordinal()])
             {
                 case 1:
-                    return be.recipe.services.core.PrescriptionAttribute.dxh;
+                    return be.recipe.services.core.PrescriptionAttribute.PRESCRIPTION_DATE;
                 case 2:
-                    return be.recipe.services.core.PrescriptionAttribute.dxi;
+                    return be.recipe.services.core.PrescriptionAttribute.RESERVATION_MODIFICATION_DATE;
             }
             string msg = new java.lang.StringBuilder().append("Unknown attribute! [").append(o0).append("]").toString();
             throw new java.lang.IllegalArgumentException(msg);
@@ -218,14 +218,14 @@ namespace be.business.connector.recipe.utils
                 AttributeSwitch = new int[Prescription.Attribute.values().Length];
                 try
                 {
-                    AttributeSwitch[Prescription.Attribute.bfi.ordinal()] = 1;
+                    AttributeSwitch[Prescription.Attribute.prescriptionDate.ordinal()] = 1;
                 }
                 catch (java.lang.NoSuchFieldError)
                 {
                 }
                 try
                 {
-                    AttributeSwitch[Prescription.Attribute.bfj.ordinal()] = 2;
+                    AttributeSwitch[Prescription.Attribute.reservationModificationDate.ordinal()] = 2;
                 }
                 catch (java.lang.NoSuchFieldError)
                 {
@@ -233,14 +233,14 @@ namespace be.business.connector.recipe.utils
                 OrderSwitch = new int[SortedBy.Order.values().Length];
                 try
                 {
-                    OrderSwitch[SortedBy.Order.bgd.ordinal()] = 1;
+                    OrderSwitch[SortedBy.Order.ascending.ordinal()] = 1;
                 }
                 catch (java.lang.NoSuchFieldError)
                 {
                 }
                 try
                 {
-                    OrderSwitch[SortedBy.Order.bge.ordinal()] = 2;
+                    OrderSwitch[SortedBy.Order.descending.ordinal()] = 2;
                 }
                 catch (java.lang.NoSuchFieldError)
                 {

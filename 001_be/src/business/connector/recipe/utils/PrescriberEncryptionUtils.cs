@@ -30,6 +30,10 @@ namespace be.business.connector.recipe.utils
 	[Signature("Ljava/lang/Object;")]
 	public class PrescriberEncryptionUtils : Object
 	{
+		public static void auw()
+		{
+		}
+
 
 		[LineNumberTable(36)]
 		static PrescriberEncryptionUtils()
@@ -179,11 +183,11 @@ namespace be.business.connector.recipe.utils
 		protected internal virtual KeyResult getNewKeyFromKgss(string prescriptionType, string patientId)
 		{
 			ArrayList arrayList = new ArrayList();
-			arrayList.add(Executor.All.all());
+			arrayList.add(be.recipe.api.executor.Executor.All.all());
 			arrayList.add(Patient.ID.patientID(patientId));
-			arrayList.add(PrescriberType.bgk);
-			arrayList.add(PrescriberType.bgp);
-			// The key is created for all executors, the patient and the bgk and bgp prescriber
+			arrayList.add(PrescriberType.DOCTOR);
+			arrayList.add(PrescriberType.HOSPITAL);
+			// The key is created for all executors, the patient and the DOCTOR and HOSPITAL prescriber
 			// types as owners.
 			be.recipe.api.crypto.Message.Cipher.Key key = this.keyRegistry.create(be.recipe.api.Prescription.Type.prescriptionType(prescriptionType), (be.recipe.api.crypto.Message.Cipher.Key.Owner[])arrayList.toArray(new be.recipe.api.crypto.Message.Cipher.Key.Owner[0]));
 			return new KeyResult(key.secret(), key.id().ToString());

@@ -22,6 +22,7 @@ using be.draratro.technicalconnector.service.kgss.domain;
 using be.belvilio.draratro.recipe.core.v4;
 using be.belvilio.draratro.recipe.protocol.v4;
 using be.recipe.services.prescriber;
+using CreatePrescriptionResponse = be.belvilio.draratro.recipe.protocol.v4.CreatePrescriptionResponse;
 
 namespace be.business.connector.recipe.utils
 {

@@ -94,7 +94,7 @@ namespace be.business.connector.recipe.utils
 		{
 			// Writes "id-TYPE.NIHII", the form executorIdPattern matches, so parse reads this
 			// output back.
-			this.value = new StringBuilder().append(it.bea.ToString()).append("-").append(it.beb.ToString()).append(".NIHII").toString();
+			this.value = new StringBuilder().append(it.executor().ToString()).append("-").append(it.type().ToString()).append(".NIHII").toString();
 		}
 
 		[LineNumberTable(14)]

@@ -15,7 +15,7 @@ namespace be.business.connector.recipe.utils
 			159, 152, 111, 103
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public RejectedWithResponse(ValidationReport report, ResponseType from) : base(report, from.getStatus())
+		public RejectedWithResponse(be.recipe.api.constraints.ValidationReport report, ResponseType from) : base(report, from.getStatus())
 		{
 			this.response = from;
 		}

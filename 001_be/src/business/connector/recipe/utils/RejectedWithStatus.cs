@@ -33,7 +33,7 @@ namespace be.business.connector.recipe.utils
 
     [LineNumberTable(new byte[] { 159, 153, 105, 103 })]
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public RejectedWithStatus(ValidationReport report, StatusType status)
+    public RejectedWithStatus(be.recipe.api.constraints.ValidationReport report, StatusType status)
       : base(report)
     {
       statusValue = status;

@@ -43,7 +43,7 @@ namespace be.cyrevia.gfddpp.common.utils
 				{
 					// A failed context build is reported as RecipeException, with the linked
 					// cause's message when one exists.
-					global::java.lang.String text = processJAXBException(e);
+					string text = processJAXBException(e);
 					throw new global::be.recipe.common.exceptions.RecipeException(text, e);
 				}
 			}
@@ -95,7 +95,7 @@ namespace be.cyrevia.gfddpp.common.utils
 			}
 			catch (global::javax.xml.bind.JAXBException e)
 			{
-				global::java.lang.String text = processJAXBException(e);
+				string text = processJAXBException(e);
 				throw new global::be.recipe.common.exceptions.RecipeException(text, e);
 			}
 		}

@@ -26,7 +26,7 @@ namespace be.recipe.api.reservation.executor
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(222)]
-		public virtual global::be.recipe.api.reservation.Prescription.RID rid() => this.target.prescription().rid();
+		public virtual global::be.recipe.api.Prescription.RID rid() => this.target.prescription().rid();
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(227)]
@@ -180,6 +180,10 @@ namespace be.recipe.api.reservation.executor
 			
 			global::be.recipe.api.reservation.Reservation.Status status();
 			
+			global::org.threeten.bp.LocalDateTime createdOn();
+			
+			global::org.threeten.bp.LocalDateTime updatedOn();
+			
 			global::System.String email();
 			
 			global::System.String phoneNumber();
@@ -194,7 +198,7 @@ namespace be.recipe.api.reservation.executor
 			{
 				public global::be.recipe.api.executor.ExecutorViewer reservationVisibleTo;
 				
-				public global::be.recipe.api.reservation.Prescription.RID reservationRid;
+				public global::be.recipe.api.Prescription.RID reservationRid;
 				
 				public global::be.recipe.api.executor.ListPrescriptions.Response.Encrypted reservationPrescription;
 				
@@ -206,6 +210,10 @@ namespace be.recipe.api.reservation.executor
 				
 				public global::System.String reservationPhoneNumber;
 				
+				public global::org.threeten.bp.LocalDateTime reservationCreatedOn;
+				
+				public global::org.threeten.bp.LocalDateTime reservationUpdatedOn;
+				
 				[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 				[global::IKVM.Attributes.LineNumberTable(93)]
 				public Simple()
@@ -216,18 +224,16 @@ namespace be.recipe.api.reservation.executor
 				[global::IKVM.Attributes.LineNumberTable(103)]
 				public static global::be.recipe.api.reservation.executor.ListReservations.Response response(global::be.recipe.api.reservation.Reservation target) => new global::be.recipe.api.reservation.executor.ReservationWrapper(target);
 				
-				public virtual global::be.recipe.api.reservation.Prescription.RID rid() => this.reservationRid;
+				public virtual global::be.recipe.api.Prescription.RID rid() => this.reservationRid;
 				
 				public virtual global::be.recipe.api.executor.ExecutorViewer visibleTo() => this.reservationVisibleTo;
 				
 				public virtual global::be.recipe.api.reservation.Reservation.Status status() => this.reservationStatus;
 				
-				// Returns reservationCreatedOn; that field is not declared among the fields listed
-				// above.
+				// Returns reservationCreatedOn.
 				public virtual global::org.threeten.bp.LocalDateTime createdOn() => this.reservationCreatedOn;
 				
-				// Returns reservationUpdatedOn; that field is not declared among the fields listed
-				// above.
+				// Returns reservationUpdatedOn.
 				public virtual global::org.threeten.bp.LocalDateTime updatedOn() => this.reservationUpdatedOn;
 				
 				public virtual global::System.String email() => this.reservationEmail;
@@ -259,7 +265,7 @@ namespace be.recipe.api.reservation.executor
 				
 				[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 				[global::IKVM.Attributes.LineNumberTable(165)]
-				public virtual global::be.recipe.api.reservation.Prescription.RID rid() => this.target.rid();
+				public virtual global::be.recipe.api.Prescription.RID rid() => this.target.rid();
 				
 				[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 				[global::IKVM.Attributes.LineNumberTable(170)]

@@ -16,7 +16,7 @@ namespace be.recipe.api.reservation.patient
             "Ljavax/validation/constraints/NotNull;",
             "message",
             "required"})]
-        public global::be.recipe.api.reservation.Prescription.RID requestedRid;
+        public global::be.recipe.api.Prescription.RID requestedRid;
 
         /// <summary>
         /// The target executor is required, with the same "required" message as the prescription
@@ -49,7 +49,7 @@ namespace be.recipe.api.reservation.patient
         [global::IKVM.Attributes.LineNumberTable(42)]
         public static be.recipe.api.reservation.patient.AddReservation request() => new be.recipe.api.reservation.patient.AddReservation();
 
-        public virtual be.recipe.api.reservation.patient.AddReservation rid(be.recipe.api.reservation.Prescription.RID rid)
+        public virtual be.recipe.api.reservation.patient.AddReservation rid(global::be.recipe.api.Prescription.RID rid)
         {
             this.requestedRid = rid;
             return this;

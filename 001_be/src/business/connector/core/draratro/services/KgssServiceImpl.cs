@@ -110,7 +110,7 @@ namespace be.business.connector.core.draratro.services
 
                     request.setKeyEncryptionKey(secretKey.getEncoded());
                 }
-                catch (System.Exception ex)
+                catch (global::System.Exception ex)
                 {
                     // Only Java exceptions become a technical error; anything that does not map to
                     // one is rethrown unchanged.

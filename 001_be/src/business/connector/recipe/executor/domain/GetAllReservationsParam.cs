@@ -33,7 +33,7 @@ namespace be.business.connector.recipe.executor.domain
 		/// null unless set by reflection or JAXB.
 		/// </summary>
 		[Valid]
-		private Page page;
+		private be.recipe.services.core.Page page;
 
 		/// <summary>
 		/// Gets the value of the symmKey property.

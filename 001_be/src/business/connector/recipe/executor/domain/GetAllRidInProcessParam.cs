@@ -25,7 +25,7 @@ namespace be.business.connector.recipe.executor.domain
 		/// </summary>
 		[NotNull]
 		[Valid]
-		private Page page;
+		private be.recipe.services.core.Page page;
 
 		public virtual void setSymmKey(byte[] symmKey)
 		{

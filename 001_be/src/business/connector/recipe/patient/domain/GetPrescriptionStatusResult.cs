@@ -70,9 +70,7 @@ namespace be.business.connector.recipe.patient.domain
 		[global::IKVM.Attributes.HideFromJava]
 		public static implicit operator Serializable(GetPrescriptionStatusResult obj)
 		{
-			Serializable result;
-			result.__n419d09ce27d40ccf8a2fb2a7 = obj;
-			return result;
+			return Serializable.Cast(obj);
 		}
 
 		// .NET serialization goes through the Java serialization runtime, so the stored fields

@@ -69,9 +69,7 @@ namespace be.business.connector.recipe.patient.domain
 		[global::IKVM.Attributes.HideFromJava]
 		public static implicit operator Serializable(ListOpenPrescriptionsResponse obj)
 		{
-			Serializable result;
-			result.__n419d09ce27d40ccf8a2fb2a7 = obj;
-			return result;
+			return Serializable.Cast(obj);
 		}
 
 		// Serialization goes through the Java runtime so that both platforms read the same form.

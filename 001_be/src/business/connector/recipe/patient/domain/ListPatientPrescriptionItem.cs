@@ -76,8 +76,6 @@ namespace be.business.connector.recipe.patient.domain
 			this.rid = rid;
 			this.prescriberLabel = prescriberLabel;
 			ListPatientPrescriptionItem listPatientPrescriptionItem2 = this;
-			// Makes sure Date is initialised before the copy below.
-			Date.__n3f1040d18b54b1c2cd1e4b5e();
 			// Stores a copy of the date so the caller can change its own Date without touching
 			// this item. A null date stays null.
 			listPatientPrescriptionItem2.creationDate = (creationDate == null) ? null : new Date(creationDate.getTime());
@@ -112,7 +110,6 @@ namespace be.business.connector.recipe.patient.domain
 		[LineNumberTable(117)]
 		public virtual Date getCreationDate()
 		{
-			Date.__n3f1040d18b54b1c2cd1e4b5e();
 			return (this.creationDate == null) ? null : new Date(this.creationDate.getTime());
 		}
 
@@ -128,7 +125,6 @@ namespace be.business.connector.recipe.patient.domain
 		public virtual void setCreationDate(Date creationDate)
 		{
 			ListPatientPrescriptionItem listPatientPrescriptionItem = this;
-			Date.__n3f1040d18b54b1c2cd1e4b5e();
 			listPatientPrescriptionItem.creationDate = (creationDate == null) ? null : new Date(creationDate.getTime());
 		}
 

@@ -19,11 +19,11 @@ namespace org.w3._2001._04.xmlenc_
     {
         // One mixed list holds both reference kinds in document order; each entry is a JAXBElement
         // whose name says DataReference or KeyReference.
-        [global::javax.xml.bind.annotation.XmlElementRefs(value: new global::javax.xml.bind.annotation.XmlElementRef[]
-        {
-            new global::javax.xml.bind.annotation.XmlElementRef(name: "DataReference", @namespace: "http://www.w3.org/2001/04/xmlenc#", type: typeof(global::javax.xml.bind.JAXBElement), required: false),
-            new global::javax.xml.bind.annotation.XmlElementRef(name: "KeyReference", @namespace: "http://www.w3.org/2001/04/xmlenc#", type: typeof(global::javax.xml.bind.JAXBElement), required: false)
-        })]
+        [global::javax.xml.bind.annotation.XmlElementRefs(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElementRefs;", "value", new object[]
+        { (byte)91,
+            new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElementRef;", "name", "DataReference", "namespace", "http://www.w3.org/2001/04/xmlenc#", "type", new object[] { (byte)99, "Ljavax/xml/bind/JAXBElement, IKVM/Java, Version=8/4/5/0, Culture=neutral, PublicKeyToken=13235d27fcbfff58;" }, "required", false },
+            new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElementRef;", "name", "KeyReference", "namespace", "http://www.w3.org/2001/04/xmlenc#", "type", new object[] { (byte)99, "Ljavax/xml/bind/JAXBElement, IKVM/Java, Version=8/4/5/0, Culture=neutral, PublicKeyToken=13235d27fcbfff58;" }, "required", false },
+        } })]
         protected internal global::java.util.List dataReferenceOrKeyReference;
 
         public ReferenceList()

@@ -1,0 +1,41 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using IKVM.Attributes;
+using javax.xml.bind;
+
+namespace be.belvilio.draratro.recipe.protocol.v4
+{
+	/// <summary>
+	/// Request of the ListRelations operation as callers fill it; unwrap turns it into the plain
+	/// XML-bound element the service expects.
+	/// </summary>
+	[Serializable]
+	public class ListRelationsRequest : ListRelationsRequestType
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ListRelationsRequest()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[Signature("()Ljavax/xml/bind/JAXBElement<Lbe/belvilio/draratro/recipe/protocol/v4/ListRelationsRequestType;>;")]
+		public virtual JAXBElement unwrap()
+		{
+			// Copies the payload, issue instant, program id and id onto a plain base-type object
+			// and wraps it in the element the factory declares for this request.
+			ListRelationsRequestType t = new ListRelationsRequestType();
+			t.setSecuredListRelationsRequest(this.getSecuredListRelationsRequest());
+			t.setIssueInstant(this.getIssueInstant());
+			t.setProgramId(this.getProgramId());
+			t.setId(this.getId());
+			return new ObjectFactory().createListRelationsRequest(t);
+		}
+
+		// Deserialization constructor; only forwards to the base type.
+		[HideFromJava]
+		protected ListRelationsRequest(SerializationInfo a, StreamingContext b) : base(a, b)
+		{
+		}
+	}
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using IKVM.Attributes;
+using javax.xml.bind.annotation;
+using javax.xml.bind.annotation.adapters;
+using be.belvilio.draratro.recipe.core.v4;
+using be.belvilio.draratro.commons.protocol.v2;
+
+namespace be.belvilio.draratro.recipe.protocol.v4
+{
+	/// <summary>
+	/// Request type of the PutVisionForPrescriber operation: the sealed parameters travel in the secured content.
+	/// </summary>
+	[Serializable]
+	[XmlAccessorType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlAccessorType;", "value", new object[] { (byte)101, "Ljavax/xml/bind/annotation/XmlAccessType, IKVM/OpenJDK/XML/Bind, Version=7/4/5256/0, Culture=neutral, PublicKeyToken=50c22874667aa4db;", "FIELD" } })]
+	[XmlType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlType;", "name", "PutVisionForPrescriberRequestType", "propOrder", new object[] { (byte)91, "securedPutVisionForPrescriberRequest", "administrativeInformation" } })]
+	public class PutVisionForPrescriberRequestType : RequestType
+	{
+		[XmlElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElement;", "name", "SecuredPutVisionForPrescriberRequest", "required", true })]
+		protected internal SecuredContentType securedPutVisionForPrescriberRequest;
+
+		[XmlElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElement;", "name", "AdministrativeInformation", "required", true })]
+		protected internal PrescriberPutVisionInformationType administrativeInformation;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public PutVisionForPrescriberRequestType()
+		{
+		}
+
+		public virtual SecuredContentType getSecuredPutVisionForPrescriberRequest()
+		{
+			return securedPutVisionForPrescriberRequest;
+		}
+
+		public virtual void setSecuredPutVisionForPrescriberRequest(SecuredContentType value)
+		{
+			securedPutVisionForPrescriberRequest = value;
+		}
+
+		public virtual PrescriberPutVisionInformationType getAdministrativeInformation()
+		{
+			return administrativeInformation;
+		}
+
+		public virtual void setAdministrativeInformation(PrescriberPutVisionInformationType value)
+		{
+			administrativeInformation = value;
+		}
+
+		// Deserialization constructor; only forwards to the base type.
+		[HideFromJava]
+		protected PutVisionForPrescriberRequestType(SerializationInfo a, StreamingContext b) : base(a, b)
+		{
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using IKVM.Attributes;
+using javax.xml.bind.annotation;
+using javax.xml.bind.annotation.adapters;
+using be.belvilio.draratro.recipe.core.v4;
+using be.belvilio.draratro.commons.protocol.v2;
+
+namespace be.belvilio.draratro.recipe.protocol.v4
+{
+	/// <summary>
+	/// Request type of the UpdateProfile operation: the sealed parameters travel in the secured content.
+	/// </summary>
+	[Serializable]
+	[XmlAccessorType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlAccessorType;", "value", new object[] { (byte)101, "Ljavax/xml/bind/annotation/XmlAccessType, IKVM/OpenJDK/XML/Bind, Version=7/4/5256/0, Culture=neutral, PublicKeyToken=50c22874667aa4db;", "FIELD" } })]
+	[XmlType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlType;", "name", "UpdateProfileRequestType", "propOrder", new object[] { (byte)91, "securedUpdateProfileRequest" } })]
+	public class UpdateProfileRequestType : RequestType
+	{
+		[XmlElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElement;", "name", "SecuredUpdateProfileRequest", "required", true })]
+		protected internal SecuredContentType securedUpdateProfileRequest;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public UpdateProfileRequestType()
+		{
+		}
+
+		public virtual SecuredContentType getSecuredUpdateProfileRequest()
+		{
+			return securedUpdateProfileRequest;
+		}
+
+		public virtual void setSecuredUpdateProfileRequest(SecuredContentType value)
+		{
+			securedUpdateProfileRequest = value;
+		}
+
+		// Deserialization constructor; only forwards to the base type.
+		[HideFromJava]
+		protected UpdateProfileRequestType(SerializationInfo a, StreamingContext b) : base(a, b)
+		{
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using IKVM.Attributes;
+
+namespace be.belvilio.draratro.recipe.protocol.v4
+{
+	/// <summary>
+	/// Response of the UpdateReservation operation as the service caller reads it back; adds nothing to its
+	/// base type.
+	/// </summary>
+	[Serializable]
+	public class UpdateReservationResponse : UpdateReservationResponseType
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public UpdateReservationResponse()
+		{
+		}
+
+		// Deserialization constructor; only forwards to the base type.
+		[HideFromJava]
+		protected UpdateReservationResponse(SerializationInfo a, StreamingContext b) : base(a, b)
+		{
+		}
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using IKVM.Attributes;
+using javax.xml.bind.annotation;
+using javax.xml.bind.annotation.adapters;
+
+namespace be.recipe.services.executor
+{
+	/// <summary>
+	/// Carries the sealed result, to be unsealed with the symmetric key sent in the param.
+	/// </summary>
+	[XmlAccessorType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlAccessorType;", "value", new object[] { (byte)101, "Ljavax/xml/bind/annotation/XmlAccessType, IKVM/OpenJDK/XML/Bind, Version=7/4/5256/0, Culture=neutral, PublicKeyToken=50c22874667aa4db;", "FIELD" } })]
+	[XmlType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlType;", "name", "listRelationsResponse", "propOrder", new object[] { (byte)91, "listRelationsResultSealed" } })]
+	[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/executor" })]
+	public class ListRelationsResponse : global::java.lang.Object
+	{
+		[XmlElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElement;", "name", "ListRelationsResultSealed", "required", true })]
+		protected internal byte[] listRelationsResultSealed;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ListRelationsResponse()
+		{
+		}
+
+		public virtual byte[] getListRelationsResultSealed()
+		{
+			return listRelationsResultSealed;
+		}
+
+		public virtual void setListRelationsResultSealed(byte[] value)
+		{
+			listRelationsResultSealed = value;
+		}
+	}
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using IKVM.Attributes;
+using javax.xml.bind.annotation;
+using javax.xml.bind.annotation.adapters;
+
+namespace be.recipe.services.executor
+{
+	/// <summary>
+	/// Asks for the RIDs the executor has put in process.
+	/// </summary>
+	[XmlAccessorType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlAccessorType;", "value", new object[] { (byte)101, "Ljavax/xml/bind/annotation/XmlAccessType, IKVM/OpenJDK/XML/Bind, Version=7/4/5256/0, Culture=neutral, PublicKeyToken=50c22874667aa4db;", "FIELD" } })]
+	[XmlType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlType;", "name", "listRidsInProcessParam", "propOrder", new object[] { (byte)91, "symmKey", "page" } })]
+	[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/executor" })]
+	public class ListRidsInProcessParam : ExecutorRequest
+	{
+		[XmlElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElement;", "name", "symmKey", "required", true })]
+		protected internal byte[] symmKey;
+
+		[XmlElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElement;", "name", "page" })]
+		protected internal global::be.recipe.services.core.Page page;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ListRidsInProcessParam()
+		{
+		}
+
+		public virtual byte[] getSymmKey()
+		{
+			return symmKey;
+		}
+
+		public virtual void setSymmKey(byte[] value)
+		{
+			symmKey = value;
+		}
+
+		public virtual global::be.recipe.services.core.Page getPage()
+		{
+			return page;
+		}
+
+		public virtual void setPage(global::be.recipe.services.core.Page value)
+		{
+			page = value;
+		}
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using IKVM.Attributes;
+using javax.xml.bind.annotation;
+using javax.xml.bind.annotation.adapters;
+
+namespace be.recipe.services.patient
+{
+	/// <summary>
+	/// Carries the sealed result, to be unsealed with the symmetric key sent in the param.
+	/// </summary>
+	[XmlAccessorType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlAccessorType;", "value", new object[] { (byte)101, "Ljavax/xml/bind/annotation/XmlAccessType, IKVM/OpenJDK/XML/Bind, Version=7/4/5256/0, Culture=neutral, PublicKeyToken=50c22874667aa4db;", "FIELD" } })]
+	[XmlType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlType;", "name", "getPrescriptionStatusResponse", "propOrder", new object[] { (byte)91, "getPrescriptionStatusResultSealed" } })]
+	[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
+	public class GetPrescriptionStatusResponse : global::java.lang.Object
+	{
+		[XmlElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElement;", "name", "GetPrescriptionStatusResultSealed", "required", true })]
+		protected internal byte[] getPrescriptionStatusResultSealed;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public GetPrescriptionStatusResponse()
+		{
+		}
+
+		public virtual byte[] getGetPrescriptionStatusResultSealed()
+		{
+			return getPrescriptionStatusResultSealed;
+		}
+
+		public virtual void setGetPrescriptionStatusResultSealed(byte[] value)
+		{
+			getPrescriptionStatusResultSealed = value;
+		}
+	}
+}

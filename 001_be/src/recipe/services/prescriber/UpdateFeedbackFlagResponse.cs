@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using IKVM.Attributes;
+using javax.xml.bind.annotation;
+using javax.xml.bind.annotation.adapters;
+
+namespace be.recipe.services.prescriber
+{
+	/// <summary>
+	/// Carries the sealed result, to be unsealed with the symmetric key sent in the param.
+	/// </summary>
+	[XmlAccessorType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlAccessorType;", "value", new object[] { (byte)101, "Ljavax/xml/bind/annotation/XmlAccessType, IKVM/OpenJDK/XML/Bind, Version=7/4/5256/0, Culture=neutral, PublicKeyToken=50c22874667aa4db;", "FIELD" } })]
+	[XmlType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlType;", "name", "updateFeedbackFlagResponse", "propOrder", new object[] { (byte)91, "updateFeedbackFlagResultSealed" } })]
+	[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/prescriber" })]
+	public class UpdateFeedbackFlagResponse : global::java.lang.Object
+	{
+		[XmlElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElement;", "name", "UpdateFeedbackFlagResultSealed", "required", true })]
+		protected internal byte[] updateFeedbackFlagResultSealed;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public UpdateFeedbackFlagResponse()
+		{
+		}
+
+		public virtual byte[] getUpdateFeedbackFlagResultSealed()
+		{
+			return updateFeedbackFlagResultSealed;
+		}
+
+		public virtual void setUpdateFeedbackFlagResultSealed(byte[] value)
+		{
+			updateFeedbackFlagResultSealed = value;
+		}
+	}
+}

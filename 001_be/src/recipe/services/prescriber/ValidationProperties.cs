@@ -1,0 +1,62 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using IKVM.Attributes;
+using javax.xml.bind.annotation;
+using javax.xml.bind.annotation.adapters;
+
+namespace be.recipe.services.prescriber
+{
+	/// <summary>
+	/// Outer request: the param is sent sealed, while the program id and Mguid stay readable.
+	/// </summary>
+	[XmlAccessorType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlAccessorType;", "value", new object[] { (byte)101, "Ljavax/xml/bind/annotation/XmlAccessType, IKVM/OpenJDK/XML/Bind, Version=7/4/5256/0, Culture=neutral, PublicKeyToken=50c22874667aa4db;", "FIELD" } })]
+	[XmlType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlType;", "name", "validationProperties", "propOrder", new object[] { (byte)91, "validationPropertiesParamSealed", "programIdentification", "mguid" } })]
+	[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/prescriber" })]
+	public class ValidationProperties : global::java.lang.Object
+	{
+		[XmlElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElement;", "name", "ValidationPropertiesParamSealed", "required", true })]
+		protected internal byte[] validationPropertiesParamSealed;
+
+		[XmlElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElement;", "name", "ProgramIdentification", "required", true })]
+		protected internal string programIdentification;
+
+		[XmlElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlElement;", "name", "Mguid", "required", true })]
+		protected internal string mguid;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ValidationProperties()
+		{
+		}
+
+		public virtual byte[] getValidationPropertiesParamSealed()
+		{
+			return validationPropertiesParamSealed;
+		}
+
+		public virtual void setValidationPropertiesParamSealed(byte[] value)
+		{
+			validationPropertiesParamSealed = value;
+		}
+
+		public virtual string getProgramIdentification()
+		{
+			return programIdentification;
+		}
+
+		public virtual void setProgramIdentification(string value)
+		{
+			programIdentification = value;
+		}
+
+		public virtual string getMguid()
+		{
+			return mguid;
+		}
+
+		public virtual void setMguid(string value)
+		{
+			mguid = value;
+		}
+	}
+}
