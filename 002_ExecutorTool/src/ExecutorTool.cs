@@ -347,7 +347,7 @@ namespace ExecutorTool
 						ListNotificationsResult.Text = $"{ListNotificationsResult.Text}Sent by : {notification.getSentBy()}\r\n";
 						// The sent date is optional; the line is omitted when it is null.
 						if (notification.getSentDate() != null)
-							ListNotificationsResult.Text = $"{ListNotificationsResult.Text}Sent date : {new SimpleDateFormat("yyyy-MM-dd").format(notification.getSentDate())}\r\n";
+							ListNotificationsResult.Text = $"{ListNotificationsResult.Text}Sent date : {new SimpleDateFormat("yyyy-MM-dd").format(notification.getSentDate().getTime())}\r\n";
 						ListNotificationsResult.Text = $"{ListNotificationsResult.Text}-------------------------------------------------\r\n";
 						ListNotificationsResult.Text = $"{ListNotificationsResult.Text}{IOUtils.strConvert(notification.getContent())}\r\n";
 						ListNotificationsResult.Text = $"{ListNotificationsResult.Text}-------------------------------------------------\r\n";

@@ -241,8 +241,15 @@ namespace StandIn.Server
             CheckMandate(call, param, null);
             DateTime since = param.getStartDate() != null ? RecipeStore.FromCalendar(param.getStartDate()) : DateTime.MinValue;
             IEnumerable<StoredReservation> mine = call.Store.Reservations.Where(r => RecipeStore.SameNihii(r.ExecutorId, pharmacy) && r.LastUpdate >= since);
+            // The one sort attribute is the modification date; newest first unless asked ascending.
+            bool ascending = false;
             ReservationSortedBy sort = param.getSortOptions();
-            mine = mine.OrderByDescending(r => r.LastUpdate);
+            if (sort != null && !sort.getSortedBy().isEmpty())
+            {
+                var first = (ReservationSortedBy.SortedBy)sort.getSortedBy().get(0);
+                ascending = first.getOrder() != null && first.getOrder().name() == "ASCENDING";
+            }
+            mine = ascending ? mine.OrderBy(r => r.LastUpdate) : mine.OrderByDescending(r => r.LastUpdate);
             bool hasMore;
             List<StoredReservation> page = call.Store.Page(mine, param.getPage(), out hasMore);
             var result = new ListReservationsResult();

@@ -85,6 +85,7 @@ namespace java.io
 
         public override string toString() => sb.ToString();
         public override System.IO.TextWriter AsTextWriter() => new System.IO.StringWriter(sb);
+        /// <summary>The buffer itself, live, as Java's.</summary>
         public global::java.lang.StringBuffer getBuffer() => new global::java.lang.StringBuffer(sb);
     }
 

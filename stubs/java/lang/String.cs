@@ -163,11 +163,14 @@ namespace java.lang
         }
         public static string instancehelper_replaceAll(string s, string regex, string replacement)
         {
-            return new Regex(regex).Replace(Check(s), JavaReplacement(replacement));
+            var re = new Regex(regex);
+            // As Java, the replacement is only read (and a null one refused) when something matches.
+            return re.IsMatch(Check(s)) ? re.Replace(s, JavaReplacement(replacement)) : s;
         }
         public static string instancehelper_replaceFirst(string s, string regex, string replacement)
         {
-            return new Regex(regex).Replace(Check(s), JavaReplacement(replacement), 1);
+            var re = new Regex(regex);
+            return re.IsMatch(Check(s)) ? re.Replace(s, JavaReplacement(replacement), 1) : s;
         }
         public static string[] instancehelper_split(string s, string regex) { return instancehelper_split(s, regex, 0); }
         public static string[] instancehelper_split(string s, string regex, int limit)

@@ -45,7 +45,8 @@ namespace java.util
         {
             if (baseName == null || targetLocale == null || control == null) throw new global::java.lang.NullPointerException();
             ResourceBundle found = Find(baseName, targetLocale, control, loader);
-            if (found == null || IsBase(found))
+            // The base bundle is what a request for the root locale itself asks for: no fallback then.
+            if (found == null || (IsBase(found) && !targetLocale.equals(Locale.ROOT)))
             {
                 Locale fallback = control.getFallbackLocale(baseName, targetLocale);
                 if (fallback != null)

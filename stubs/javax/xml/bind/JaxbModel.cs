@@ -271,7 +271,14 @@ namespace javax.xml.bind
                 ApplyOrder(c, props);
                 foreach (var p in props)
                 {
-                    if (!seen.Add(p.Kind + ":" + p.JavaName)) continue;
+                    if (!seen.Add(p.Kind + ":" + p.JavaName))
+                    {
+                        // A field that hides a base class field of the same name is the one bound.
+                        var list = p.Kind == PropKind.Attribute ? m.Attributes : m.Elements;
+                        int at = list.FindIndex(x => x.JavaName == p.JavaName);
+                        if (at >= 0) list[at] = p;
+                        continue;
+                    }
                     switch (p.Kind)
                     {
                         case PropKind.Attribute: m.Attributes.Add(p); break;

@@ -66,7 +66,7 @@ namespace be.recipe.api.prescription
 		public PrescriptionContentTimestampingTest()
 		{
 			cipher = new AESCipher();
-			inmemKeys = new InmemKeyDB(((Message.Cipher)cipher).toSpec());
+			inmemKeys = new InmemKeyDB(cipher.toSpec());
 			// The same context goes into the message factory and is used by the tests to compact
 			// bytes, so both sides agree on one format.
 			context = new SimpleTimestampingContext();
@@ -88,7 +88,7 @@ namespace be.recipe.api.prescription
 		public virtual void decipherTimestampedPrescription()
 		{
 			PrescriptionContent.PlainText plain = factory.create(java.lang.String.instancehelper_getBytes("Hello World!", StandardCharsets.UTF_8));
-			global::be.recipe.api.prescriber.Prescriber.Simple who = global::be.recipe.api.prescriber.Prescriber.Simple.prescriber(PrescriberType.bgk, global::be.recipe.api.prescriber.Prescriber.ID.prescriberID("-"));
+			global::be.recipe.api.prescriber.Prescriber.Simple who = global::be.recipe.api.prescriber.Prescriber.Simple.prescriber(PrescriberType.DOCTOR, global::be.recipe.api.prescriber.Prescriber.ID.prescriberID("-"));
 			// Encrypts while the prescriber is the key owner, so the key is created under the
 			// prescriber.
 			PrescriptionContent.Encrypted enciphered_prescription = (PrescriptionContent.Encrypted)@as((Owner)who, (Supplier)new Encryption(this, plain));
@@ -106,7 +106,7 @@ namespace be.recipe.api.prescription
 		public virtual void decipherTimestampedPrescription_legacyBytes()
 		{
 			PrescriptionContent.PlainText plain = factory.create(java.lang.String.instancehelper_getBytes("Hello World!", StandardCharsets.UTF_8));
-			global::be.recipe.api.prescriber.Prescriber.Simple who = global::be.recipe.api.prescriber.Prescriber.Simple.prescriber(PrescriberType.bgk, global::be.recipe.api.prescriber.Prescriber.ID.prescriberID("-"));
+			global::be.recipe.api.prescriber.Prescriber.Simple who = global::be.recipe.api.prescriber.Prescriber.Simple.prescriber(PrescriberType.DOCTOR, global::be.recipe.api.prescriber.Prescriber.ID.prescriberID("-"));
 			PrescriptionContent.Encrypted enciphered_prescription = (PrescriptionContent.Encrypted)@as((Owner)who, (Supplier)new LegacyEncryption(this, plain));
 			// Here the raw ciphertext goes to timestamped without compaction, covering the older
 			// byte form.

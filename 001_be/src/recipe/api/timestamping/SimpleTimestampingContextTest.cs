@@ -54,9 +54,9 @@ namespace be.recipe.api.timestamping
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void extractEncipheredBytes_fromCompacted()
 		{
-			// compact turns raw bytes into a string form; encrypted must give the same bytes back,
-			// so "x" survives the round trip.
-			string compacted = ctx.compact(java.lang.String.instancehelper_getBytes("x", StandardCharsets.UTF_8));
+			// compact turns raw bytes into their compacted form; encrypted must give the same bytes
+			// back, so "x" survives the round trip.
+			byte[] compacted = ctx.compact(java.lang.String.instancehelper_getBytes("x", StandardCharsets.UTF_8));
 			Assertions.assertEquals((object)"x", (object)java.lang.String.newhelper(ctx.encrypted(compacted), StandardCharsets.UTF_8));
 		}
 

@@ -80,6 +80,11 @@ namespace be.business.connector.recipe.executor.domain
             root.setSentDate(cal);
         }
 
+        public override java.util.Calendar getSentDate()
+        {
+            return root.getSentDate();
+        }
+
         /// <summary>
         /// Compares and hashes as root does, so a wrapper equals what its root equals; root must
         /// not be null.
