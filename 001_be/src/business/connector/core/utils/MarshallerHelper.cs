@@ -23,26 +23,6 @@ namespace be.business.connector.core.utils
 			this.writeType = writeType;
 		}
 
-		public MarshallerHelper(global::System.Type readType, global::System.Type writeType)
-			: this(toClass(readType), toClass(writeType))
-		{
-		}
-
-		public MarshallerHelper(global::System.Type readType, global::java.lang.Class writeType)
-			: this(toClass(readType), writeType)
-		{
-		}
-
-		public MarshallerHelper(global::java.lang.Class readType, global::System.Type writeType)
-			: this(readType, toClass(writeType))
-		{
-		}
-
-		private static global::java.lang.Class toClass(global::System.Type type)
-		{
-			return global::ikvm.runtime.Util.getFriendlyClassFromType(type);
-		}
-
 		private static global::javax.xml.bind.JAXBContext getContext(global::java.lang.Class type)
 		{
 			lock (contexts)

@@ -65,11 +65,6 @@ namespace be.business.connector.recipe.executor
 			return sealRequest(recipeEtk, marshallerHelper.toXMLByteArray(data));
 		}
 
-		protected internal virtual byte[] sealForRecipe(object data, global::System.Type type)
-		{
-			return sealForRecipe(data, global::ikvm.runtime.Util.getFriendlyClassFromType(type));
-		}
-
 		/// <summary>
 		/// Fails with the service's message, in the user's language where there is one, unless
 		/// the answer's status is a success code. A null answer or status passes.
