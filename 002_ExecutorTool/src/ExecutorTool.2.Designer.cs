@@ -80,7 +80,7 @@ namespace ExecutorTool
 
         private void listReservationStartDate_DateChanged(object sender, DateRangeEventArgs e)
         {
-            SelectedListReservationsStartDateLabel.Text = e.Start.ToShortDateString();
+            SelectedListReservationsStartDateLabel.Text = e.Start.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             SelectedListReservationsStartDateLabel.Visible = true;
             listReservationStartDate.Visible = false;
         }

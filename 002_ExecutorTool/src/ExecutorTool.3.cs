@@ -1515,6 +1515,7 @@ namespace ExecutorTool
             TabPage28.Controls.Add(ListMandateHolderIdLabel);
             TabPage28.Controls.Add(ListMandatesButton);
             TabPage28.Controls.Add(ListMandesNextPageLabel);
+            TabPage28.Controls.Add(ListMandatesView);
             TabPage28.Location = new Point(4, 25);
             TabPage28.Margin = new Padding(4, 4, 4, 4);
             TabPage28.Name = "TabPage28";

@@ -81,8 +81,9 @@ namespace ExecutorTool
 			// The whole setup runs only while systemInitialized is false.
 			if (Operators.ConditionalCompareObjectEqual(systemInitialized, false, false))
 			{
-				// Sets the JVM "os.name" property before any connector call is made.
-				java.lang.System.setProperty("os.name", "Windows 8");
+				// Sets the JVM "os.name" property before any connector call is made, on Windows only:
+				// elsewhere PropertyHandler.path would strip the "/" of an absolute config path.
+				if (global::System.Environment.OSVersion.Platform == global::System.PlatformID.Win32NT) java.lang.System.setProperty("os.name", "Windows 8");
 				// The page labels and comboboxes are filled before the mock branch, so mock mode
 				// shows them too.
 				ListOpenPrescriptionsPageNumberLabel.Text = "Page: " + Conversions.ToString(listOpenPrescriptionsListPageNumber);

@@ -13,7 +13,22 @@ namespace ExecutorTool
         public static void Main()
         {
             Application.EnableVisualStyles();
-            Application.Run(new ExecutorTool());
+            Application.Run(new StartedExecutorTool());
+        }
+
+        /// <summary>
+        /// The form loads its config when it is activated. Under X11 without a window manager
+        /// (xvfb-run) no window is ever activated, so a shown form that is not the active one
+        /// raises Activated once itself.
+        /// </summary>
+        private sealed class StartedExecutorTool : ExecutorTool
+        {
+            protected override void OnShown(EventArgs e)
+            {
+                base.OnShown(e);
+                if (Form.ActiveForm != this)
+                    OnActivated(e);
+            }
         }
     }
 }

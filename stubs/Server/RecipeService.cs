@@ -181,6 +181,12 @@ namespace StandIn.Server
             {
                 result = Activator.CreateInstance(op.ResultType);
                 SetStatus(result, refusal.Code, refusal.MessageCode, refusal.English, refusal.Dutch, refusal.French);
+                var refused = result as be.recipe.services.core.ResponseType;
+                if (refusal.PrescriptionStatus != null && refused != null)
+                {
+                    refused.getStatus().setPrescriptionStatus(refusal.PrescriptionStatus);
+                    refused.getStatus().setStatusUpdater(refusal.StatusUpdater);
+                }
                 outcome = refusal.Code + " " + refusal.English;
             }
             Log.Info(port.ToString().ToLowerInvariant() + " " + name + " by " + caller + " -> " + outcome);

@@ -119,6 +119,19 @@ namespace StandIn.Server
         public string English { get; }
         public string Dutch { get; }
         public string French { get; }
+        /// <summary>For status refusals: the prescription's status and who gave it that status.</summary>
+        public string PrescriptionStatus { get; private set; }
+        public string StatusUpdater { get; private set; }
+
+        internal RecipeRefusal WithStatus(StoredPrescription p)
+        {
+            PrescriptionStatus = p.Status.ToString();
+            HistoryEntry changed = null;
+            for (int i = 0; i < p.History.Count; i++)
+                if (i == 0 || p.History[i].Status != p.History[i - 1].Status) changed = p.History[i];
+            StatusUpdater = changed?.Who;
+            return this;
+        }
 
         public static RecipeRefusal UnknownRid(string rid)
         {
@@ -141,7 +154,7 @@ namespace StandIn.Server
             return new RecipeRefusal("300", "error.status." + s.ToLowerInvariant(),
                 "Prescription " + p.Rid + " cannot be " + action + ": its status is " + s,
                 "Voorschrift " + p.Rid + " kan niet " + action + " worden: de status is " + s,
-                "La prescription " + p.Rid + " ne peut pas être " + action + " : son statut est " + s);
+                "La prescription " + p.Rid + " ne peut pas être " + action + " : son statut est " + s).WithStatus(p);
         }
     }
 
@@ -309,7 +322,7 @@ namespace StandIn.Server
             return new RecipeRefusal("300", "error.status.inprocess.other",
                 "Prescription " + p.Rid + " is in process at another pharmacy",
                 "Voorschrift " + p.Rid + " is in behandeling bij een andere apotheek",
-                "La prescription " + p.Rid + " est en cours de traitement dans une autre pharmacie");
+                "La prescription " + p.Rid + " est en cours de traitement dans une autre pharmacie").WithStatus(p);
         }
 
         public void Deliver(StoredPrescription p, string executorId)

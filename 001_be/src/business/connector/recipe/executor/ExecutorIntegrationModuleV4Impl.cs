@@ -61,8 +61,7 @@ namespace be.business.connector.recipe.executor
         {
             // The session lookup must use the same id that getData(ListOpenPrescriptionsParam)
             // stores under: the mandate holder when set, otherwise the patient. A miss sets a null
-            // session. Here a blank mandate holder falls back to the patient, but the store side
-            // only checks for null, so an empty string stores and reads under different keys.
+            // session. A blank mandate holder falls back to the patient on both sides.
             param.setSession(sessionMap.get(new MultiKey(global::be.business.connector.common.StandaloneRequestorProvider.getRequestorIdInformation(), StringUtils.isNotBlank(param.getMandateHolderId()) ? param.getMandateHolderId() : param.getPatientId())) as byte[]);
             ListOpenPrescriptionsRequest listOpRequest = new ListOpenPrescriptionsRequest();
             // getSealedData writes the symmetric key into the param before sealing, so the service
@@ -885,7 +884,7 @@ namespace be.business.connector.recipe.executor
                     // Stores the session under the same key the request read from, replacing any
                     // earlier token. The service's token is kept for the next call for this
                     // requestor and patient.
-                    sessionMap.put(new MultiKey(global::be.business.connector.common.StandaloneRequestorProvider.getRequestorIdInformation(), param.getMandateHolderId() != null ? param.getMandateHolderId() : param.getPatientId()), result.getSession());
+                    sessionMap.put(new MultiKey(global::be.business.connector.common.StandaloneRequestorProvider.getRequestorIdInformation(), StringUtils.isNotBlank(param.getMandateHolderId()) ? param.getMandateHolderId() : param.getPatientId()), result.getSession());
                     return result;
                 }
                 catch (global::javax.xml.ws.WebServiceException e)
