@@ -87,7 +87,6 @@ namespace be.recipe.api
 
         // Static-initialiser trigger that Recipe.cipheringPrescriptionService calls before building
         // the chain; the static state (the shared pool) is set up by the type initialiser itself.
-        [System.Runtime.CompilerServices.SpecialName]
         public static void azl()
         {
         }

@@ -595,7 +595,7 @@ namespace be.business.connector.recipe.executor
         private GetPrescriptionStatusParam toJAXB(GetPrescriptionStatus _)
         {
             GetPrescriptionStatusParam b = new GetPrescriptionStatusParam();
-            // The RID is set without a null guard, so a null prescriptionID throws here.
+            // The RID is set without a null guard, so a null rid throws here.
             b.setRid(_.rid.ToString());
             return b;
         }

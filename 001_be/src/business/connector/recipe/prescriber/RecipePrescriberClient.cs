@@ -151,9 +151,9 @@ namespace be.business.connector.recipe.prescriber
 			listPrescriptionsParam.setBetween(this.toJAXB(a.between));
 			listPrescriptionsParam.setExpiringBetween(this.toJAXB(a.expiringBetween));
 			listPrescriptionsParam.setPrescriberId(this.toJAXB(a.prescriberId));
-			// A page is only sent when the window count is positive; with a count of zero or less
+			// A page is only sent when the window offset is positive; with an offset of zero or less
 			// no paging information goes to the server.
-			if (a.window.windowCount > 0)
+			if (a.window.windowOffset > 0)
 			{
 				listPrescriptionsParam.setPage(this.toJAXB(a.window));
 			}
@@ -283,9 +283,9 @@ namespace be.business.connector.recipe.prescriber
 			// number is the offset divided by the count as BigInteger integer division, for example
 			// an offset of 20 and a count of 10 give page 2.
 			global::be.recipe.services.core.Page page = global::be.recipe.services.core.PageFactory.defaultPage();
-			global::java.math.BigInteger bigInteger = global::java.math.BigInteger.valueOf((long)a.windowCount);
-			global::java.math.BigInteger bigInteger2 = global::java.math.BigInteger.valueOf((long)a.windowOffset);
-			page.setPageNumber(bigInteger2.divide(bigInteger));
+			global::java.math.BigInteger bigInteger = global::java.math.BigInteger.valueOf((long)a.windowOffset);
+			global::java.math.BigInteger bigInteger2 = global::java.math.BigInteger.valueOf((long)a.windowCount);
+			page.setPageNumber(bigInteger.divide(bigInteger2));
 			return page;
 		}
 
