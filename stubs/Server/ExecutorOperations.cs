@@ -32,6 +32,9 @@ namespace StandIn.Server
             service.Add<ListRidsHistoryParam, ListRidsHistoryResult>(Port.Executor, "ListRidsHistory", ListRidsHistory);
             service.Add<ListReservationsParam, ListReservationsResult>(Port.Executor, "ListReservations", ListReservations);
             service.Add<ListRelationsParam, ListRelationsResult>(Port.Executor, "ListRelations", ListRelations);
+            service.Add<UpdateReservationParam, UpdateReservationResult>(Port.Executor, "UpdateReservation", UpdateReservation);
+            service.Add<GetProfileParam, GetProfileResult>(Port.Executor, "GetProfile", GetProfile);
+            service.Add<UpdateProfileParam, UpdateProfileResult>(Port.Executor, "UpdateProfile", UpdateProfile);
         }
 
         private static GetPrescriptionForExecutorResultSealed GetPrescription(RecipeCall call, GetPrescriptionForExecutorParam param)
@@ -297,6 +300,79 @@ namespace StandIn.Server
             }
             result.setSession(call.Store.Session(param.getSession(), pharmacy, holder.Trim()));
             return result;
+        }
+
+        /// <summary>
+        /// One action of the reserving pharmacy on a reservation: accept (REQUESTED -> ACCEPTED),
+        /// reject (REQUESTED or ACCEPTED -> REJECTED), fulfil (ACCEPTED -> FULFILLED) or accept the
+        /// patient's cancellation request (CANCELLATION_REQUESTED -> CANCELLED). The outcome is the
+        /// status of the action's own sub-result.
+        /// </summary>
+        private static UpdateReservationResult UpdateReservation(RecipeCall call, UpdateReservationParam param)
+        {
+            string pharmacy = call.Pharmacy;
+            CheckMandate(call, param, null);
+            var result = new UpdateReservationResult();
+            var done = new VoidResult();
+            if (param.getAccept() != null) result.setAcceptReservationResult(done);
+            else if (param.getReject() != null) result.setRejectReservationResult(done);
+            else if (param.getFulfill() != null) result.setFulfillReservationResult(done);
+            else if (param.getAcceptCancellationRequest() != null) result.setAcceptReservationCancellationResult(done);
+            else throw RecipeRefusal.Invalid("no reservation action given");
+            try
+            {
+                StoredReservation r = call.Store.ReservationOf(param.getRid());
+                if (!RecipeStore.SameNihii(r.ExecutorId, pharmacy)) throw RecipeRefusal.NotAllowed("the reservation of " + r.Rid + " is at another pharmacy");
+                if (param.getAccept() != null)
+                {
+                    call.Store.Move(r, pharmacy, "accepted", ReservationState.ACCEPTED, ReservationState.REQUESTED, ReservationState.REQUESTED_WITHOUT_COMMITMENT);
+                    r.Message = param.getAccept().getMessage();
+                }
+                else if (param.getReject() != null)
+                {
+                    call.Store.Move(r, pharmacy, "rejected", ReservationState.REJECTED, ReservationState.REQUESTED, ReservationState.REQUESTED_WITHOUT_COMMITMENT, ReservationState.ACCEPTED);
+                    r.Message = param.getReject().getMessage();
+                }
+                else if (param.getFulfill() != null)
+                {
+                    call.Store.Move(r, pharmacy, "fulfilled", ReservationState.FULFILLED, ReservationState.ACCEPTED);
+                    r.Message = param.getFulfill().getMessage();
+                }
+                else
+                {
+                    call.Store.Move(r, pharmacy, "cancelled", ReservationState.CANCELLED, ReservationState.CANCELLATION_REQUESTED);
+                }
+                done.setStatus(RecipeService.Status(null, call.Operation));
+            }
+            catch (RecipeRefusal refusal)
+            {
+                done.setStatus(RecipeService.Status(refusal, call.Operation));
+                Log.Info("executor UpdateReservation refused: " + refusal.English);
+            }
+            return result;
+        }
+
+        /// <summary>The caller pharmacy's profile; none when it never set one.</summary>
+        private static GetProfileResult GetProfile(RecipeCall call, GetProfileParam param)
+        {
+            StoredProfile stored;
+            var result = new GetProfileResult();
+            result.setId(((be.belvilio.draratro.recipe.protocol.v4.GetProfileRequestType)call.Request).getId());
+            if (!call.Store.Profiles.TryGetValue(call.Pharmacy, out stored)) return result;
+            var profile = new GetProfileResult.Profile();
+            profile.setReservationFeature(ReservationFeature.valueOf(stored.ReservationFeature));
+            profile.setCommunicationChannelSpecification(CommunicationChannelSpecification.valueOf(stored.CommunicationChannel));
+            result.setProfile(profile);
+            return result;
+        }
+
+        /// <summary>Replaces the caller pharmacy's profile; both parts are needed.</summary>
+        private static UpdateProfileResult UpdateProfile(RecipeCall call, UpdateProfileParam param)
+        {
+            string pharmacy = call.Pharmacy;
+            if (param.getReservationFeature() == null || param.getCommunicationChannelSpecification() == null) throw RecipeRefusal.Invalid("a profile needs both the reservation feature and the communication channel");
+            call.Store.Profiles[pharmacy] = new StoredProfile { ReservationFeature = param.getReservationFeature().name(), CommunicationChannel = param.getCommunicationChannelSpecification().name() };
+            return new UpdateProfileResult();
         }
 
         /// <summary>The executor's view of an open prescription (content still encrypted with its KGSS key).</summary>

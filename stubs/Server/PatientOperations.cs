@@ -24,6 +24,8 @@ namespace StandIn.Server
             service.Add<GetVisionParam, GetVisionResult>(Port.Patient, "GetVision", GetVision);
             service.Add<PutVisionParam, PutVisionResult>(Port.Patient, "PutVisionForPatient", PutVision);
             service.Add<CreateReservationParam, CreateReservationResult>(Port.Patient, "CreateReservation", CreateReservation);
+            service.Add<UpdateReservationParam, UpdateReservationResult>(Port.Patient, "UpdateReservation", UpdateReservation);
+            service.Add<GetExecutorProfileParam, GetExecutorProfileResult>(Port.Patient, "GetExecutorProfile", GetExecutorProfile);
         }
 
         /// <summary>The patient the caller acts for: the one named in the request (with a mandate) or itself.</summary>
@@ -118,6 +120,7 @@ namespace StandIn.Server
                     if (r.ContactPreference != null) o.setContactPreference(ContactPreference.valueOf(r.ContactPreference));
                     o.setEmailAddress(r.Email);
                     o.setTelephoneNumber(r.Phone);
+                    o.setFeedbackToPatient(r.Message);
                 }
                 var status = new StatusType();
                 status.setCode("100");
@@ -188,12 +191,16 @@ namespace StandIn.Server
         private static CreateReservationResult CreateReservation(RecipeCall call, CreateReservationParam param)
         {
             StoredPrescription p = Own(call, param.getRid(), null);
+            if (string.IsNullOrWhiteSpace(param.getExecutorId()) && param.getVersion() == CreateReservationVersion.ONE)
+            {
+                // The legacy cancellation: a version ONE create request with the RID alone.
+                Cancel(call, call.Store.ReservationOf(p.Rid));
+                return new CreateReservationResult();
+            }
             if (string.IsNullOrWhiteSpace(param.getExecutorId())) throw RecipeRefusal.Invalid("no pharmacy given for the reservation");
             if (p.Status != RxStatus.NotDelivered) throw RecipeRefusal.WrongStatus(p, "reserved");
             if (call.Store.Reservations.Any(r => r.Rid == p.Rid && r.IsActive)) throw RecipeRefusal.Invalid("the prescription " + p.Rid + " is already reserved");
-            string preference = param.getContactPreference() != null ? param.getContactPreference().name() : null;
-            if (preference == "EMAIL_ADDRESS" && string.IsNullOrWhiteSpace(param.getEmailAddress())) throw RecipeRefusal.Invalid("contact by e-mail needs an e-mail address");
-            if (preference == "TELEPHONE_NUMBER" && string.IsNullOrWhiteSpace(param.getTelephoneNumber())) throw RecipeRefusal.Invalid("contact by telephone needs a telephone number");
+            string preference = Preference(param.getContactPreference(), param.getEmailAddress(), param.getTelephoneNumber());
             DateTime now = DateTime.Now;
             call.Store.Reservations.Add(new StoredReservation
             {
@@ -209,6 +216,80 @@ namespace StandIn.Server
             });
             call.Store.Record(p, call.Ssin, "reserved at " + param.getExecutorId().Trim());
             return new CreateReservationResult();
+        }
+
+        /// <summary>The contact preference's name, when the contact it names is given.</summary>
+        private static string Preference(ContactPreference contactPreference, string email, string phone)
+        {
+            string preference = contactPreference != null ? contactPreference.name() : null;
+            if (preference == "EMAIL_ADDRESS" && string.IsNullOrWhiteSpace(email)) throw RecipeRefusal.Invalid("contact by e-mail needs an e-mail address");
+            if (preference == "TELEPHONE_NUMBER" && string.IsNullOrWhiteSpace(phone)) throw RecipeRefusal.Invalid("contact by telephone needs a telephone number");
+            return preference;
+        }
+
+        /// <summary>
+        /// The patient cancels its reservation or changes its contact details. The outcome is the status of the action's own sub-result.
+        /// </summary>
+        private static UpdateReservationResult UpdateReservation(RecipeCall call, UpdateReservationParam param)
+        {
+            var result = new UpdateReservationResult();
+            var cancelled = new CancelReservationResult();
+            var contact = new ContactDetailsResult();
+            if (param.getCancel() != null) result.setCancelReservationResult(cancelled);
+            else if (param.getContactDetails() != null) result.setContactDetailsResult(contact);
+            else throw RecipeRefusal.Invalid("no reservation action given");
+            try
+            {
+                StoredPrescription p = Own(call, param.getRid(), null);
+                StoredReservation r = call.Store.ReservationOf(p.Rid);
+                if (param.getCancel() != null)
+                {
+                    Cancel(call, r);
+                    cancelled.setStatus(RecipeService.Status(null, call.Operation));
+                }
+                else
+                {
+                    ContactDetails details = param.getContactDetails();
+                    string preference = Preference(details.getContactPreference(), details.getEmailAddress(), details.getTelephoneNumber());
+                    if (!r.IsActive) throw RecipeRefusal.WrongStatus(r, "changed");
+                    r.Email = details.getEmailAddress();
+                    r.Phone = details.getTelephoneNumber();
+                    r.ContactPreference = preference;
+                    r.LastUpdate = DateTime.Now;
+                    call.Store.Record(p, call.Ssin, "reservation contact details changed");
+                    contact.setStatus(RecipeService.Status(null, call.Operation));
+                }
+            }
+            catch (RecipeRefusal refusal)
+            {
+                cancelled.setStatus(RecipeService.Status(refusal, call.Operation));
+                contact.setStatus(RecipeService.Status(refusal, call.Operation));
+                Log.Info("patient UpdateReservation refused: " + refusal.English);
+            }
+            return result;
+        }
+
+        /// <summary>A REQUESTED reservation is CANCELLED; an ACCEPTED one becomes CANCELLATION_REQUESTED for the pharmacy to accept.</summary>
+        private static void Cancel(RecipeCall call, StoredReservation r)
+        {
+            if (r.Status == ReservationState.ACCEPTED) call.Store.Move(r, call.Ssin, "cancellation requested", ReservationState.CANCELLATION_REQUESTED, ReservationState.ACCEPTED);
+            else call.Store.Move(r, call.Ssin, "cancelled", ReservationState.CANCELLED, ReservationState.REQUESTED, ReservationState.REQUESTED_WITHOUT_COMMITMENT);
+        }
+
+        /// <summary>The profile the pharmacy stored; none when it never set one.</summary>
+        private static GetExecutorProfileResult GetExecutorProfile(RecipeCall call, GetExecutorProfileParam param)
+        {
+            call.Ssin.ToString();
+            if (string.IsNullOrWhiteSpace(param.getExecutorId())) throw RecipeRefusal.Invalid("no pharmacy given");
+            var result = new GetExecutorProfileResult();
+            result.setId(((be.belvilio.draratro.recipe.protocol.v4.GetExecutorProfileRequestType)call.Request).getId());
+            StoredProfile stored = call.Store.Profiles.Where(e => RecipeStore.SameNihii(e.Key, param.getExecutorId())).Select(e => e.Value).FirstOrDefault();
+            if (stored == null) return result;
+            var profile = new GetExecutorProfileResult.Profile();
+            profile.setReservationFeature(ReservationFeature.valueOf(stored.ReservationFeature));
+            profile.setCommunicationChannelSpecification(CommunicationChannelSpecification.valueOf(stored.CommunicationChannel));
+            result.setProfile(profile);
+            return result;
         }
 
         private static java.lang.Long Number(string digits)

@@ -30,6 +30,7 @@ namespace StandIn.Server
             service.Add<PutVisionParam, PutVisionResult>(Port.Prescriber, "PutVisionForPrescriber", PutVision);
             service.Add<ListOpenRidsParam, ListOpenRidsResult>(Port.Prescriber, "ListOpenRids", ListOpenRids);
             service.Add<ValidationPropertiesParam, ValidationPropertiesResult>(Port.Prescriber, "GetValidationProperties", GetValidationProperties);
+            service.Add<ListPrescriptionsParam, ListPrescriptionsResult>(Port.Prescriber, "ListPrescriptions", ListPrescriptions);
         }
 
         private static CreatePrescriptionResult Create(RecipeCall call, CreatePrescriptionParam param)
@@ -248,6 +249,76 @@ namespace StandIn.Server
                 result.setServerPropertiesVersion(BitConverter.ToString(hash, 0, 6).Replace("-", "").ToLowerInvariant());
             }
             return result;
+        }
+
+        /// <summary>
+        /// The patient's prescriptions with the statuses, creation and expiration date ranges and
+        /// prescriber asked for, in the order asked for (newest first by default), one page at a
+        /// time. Those the vision for other prescribers hides are left out and reported as hidden.
+        /// </summary>
+        private static ListPrescriptionsResult ListPrescriptions(RecipeCall call, ListPrescriptionsParam param)
+        {
+            string prescriber = call.Prescriber;
+            string patient = param.getPatientId();
+            if (!Ssin.IsValid(patient)) throw RecipeRefusal.Invalid("the patient id " + patient + " is not a valid SSIN");
+            var statuses = param.getStatus() == null ? null : param.getStatus().getStatuses().toArray().Select(s => ((PrescriptionStatus)s).name()).ToList();
+            List<StoredPrescription> found = call.Store.OfPatient(patient.Trim())
+                .Where(p => statuses == null || statuses.Contains(ExecutorOperations.Status(p.Status).name()))
+                .Where(p => Within(p.Created, param.getBetween()) && Within(p.ExpirationDate, param.getExpiringBetween()))
+                .Where(p => param.getPrescriberId() == null || RecipeStore.SameNihii(p.PrescriberId, param.getPrescriberId()))
+                .ToList();
+            IEnumerable<StoredPrescription> visible = found.Where(p => RecipeStore.VisibleToPrescriber(p, prescriber)).OrderByDescending(p => p.Created);
+            if (param.getSortOptions() != null)
+            {
+                foreach (PrescriptionSortedBy.SortedBy sort in param.getSortOptions().getSortedBies().toArray().Cast<PrescriptionSortedBy.SortedBy>().Reverse())
+                {
+                    Func<StoredPrescription, DateTime> key = p => p.Created;
+                    if (sort.getAttribute() != null && sort.getAttribute().name() == "RESERVATION_MODIFICATION_DATE")
+                        key = p => call.Store.Reservations.Where(r => r.Rid == p.Rid).Select(r => r.LastUpdate).DefaultIfEmpty(DateTime.MinValue).Max();
+                    bool ascending = sort.getOrder() != null && sort.getOrder().name() == "ASCENDING";
+                    visible = ascending ? visible.OrderBy(key).ToList() : visible.OrderByDescending(key).ToList();
+                }
+            }
+            bool hasMore;
+            List<StoredPrescription> page = call.Store.Page(visible, param.getPage(), out hasMore);
+            var partial = new ListPrescriptionsResult.Partial();
+            foreach (StoredPrescription p in page)
+            {
+                var item = new ListPrescriptionsResult.Partial.Prescription();
+                item.setRid(p.Rid);
+                item.setStatus(ExecutorOperations.Status(p.Status));
+                item.setDate(Date(p.Created));
+                item.setValidUntil(Date(p.ExpirationDate));
+                var author = new PrescriberForSearchResult();
+                author.setId(p.PrescriberId);
+                author.setType(p.PrescriberType);
+                item.setPrescriber(author);
+                if (p.VisionOtherPrescribers != null) item.setVisionOtherPrescribers(VisionOtherPrescribers.valueOf(p.VisionOtherPrescribers));
+                item.setEncryptionKey(p.KeyId);
+                item.setEncryptedContent(p.Content);
+                partial.getPrescriptions().add(item);
+            }
+            partial.setHasMoreResults(hasMore);
+            partial.setHasHidden(found.Count > found.Count(p => RecipeStore.VisibleToPrescriber(p, prescriber)));
+            var result = new ListPrescriptionsResult();
+            result.setPartial(partial);
+            return result;
+        }
+
+        private static bool Within(DateTime day, Between range)
+        {
+            if (range == null) return true;
+            return (range.getFrom() == null || day.Date >= Day(range.getFrom())) && (range.getToInclusive() == null || day.Date <= Day(range.getToInclusive()));
+        }
+
+        private static DateTime Day(javax.xml.datatype.XMLGregorianCalendar c)
+        {
+            return new DateTime(c.getYear(), c.getMonth(), c.getDay());
+        }
+
+        private static javax.xml.datatype.XMLGregorianCalendar Date(DateTime day)
+        {
+            return javax.xml.datatype.DatatypeFactory.newInstance().newXMLGregorianCalendar(day.ToString("yyyy-MM-dd"));
         }
 
         internal static string NullIfEmpty(string s)

@@ -174,13 +174,13 @@ namespace StandIn.Server
                 {
                     result = op.Work(call);
                 }
-                SetStatus(result, "100", null, null, null, null);
+                SetStatus(result, null, name);
                 outcome = "100";
             }
             catch (RecipeRefusal refusal)
             {
                 result = Activator.CreateInstance(op.ResultType);
-                SetStatus(result, refusal.Code, refusal.MessageCode, refusal.English, refusal.Dutch, refusal.French);
+                SetStatus(result, refusal, name);
                 var refused = result as be.recipe.services.core.ResponseType;
                 if (refusal.PrescriptionStatus != null && refused != null)
                 {
@@ -208,26 +208,42 @@ namespace StandIn.Server
             return Soap.Envelope(writer.toString());
         }
 
-        /// <summary>Sets the result's status (code, message code, messages FR/NL/EN) when it has none yet.</summary>
-        private static void SetStatus(object result, string code, string messageCode, string en, string nl, string fr)
+        /// <summary>Sets the result's status (success when no refusal) when it has none yet; results of every kind carry getStatus/setStatus.</summary>
+        private static void SetStatus(object result, RecipeRefusal refusal, string operation)
         {
-            var response = result as be.recipe.services.core.ResponseType;
-            if (response == null)
+            MethodInfo set = result.GetType().GetMethod("setStatus", new[] { typeof(be.recipe.services.core.StatusType) });
+            if (set == null)
             {
-                if (code == "100") return;
-                throw new SoapFault(SoapFault.Server, "SOA-05001", en);
+                if (refusal == null) return;
+                throw new SoapFault(SoapFault.Server, "SOA-05001", refusal.English);
             }
-            if (response.getStatus() != null && code == "100") return;
+            if (refusal == null && result.GetType().GetMethod("getStatus").Invoke(result, null) != null) return;
+            set.Invoke(result, new object[] { Status(refusal, operation) });
+        }
+
+        /// <summary>
+        /// A status: code 100, or the refusal's code, message code and messages (FR/NL/EN) with a
+        /// validation report of one violation on the whole request, named by the message code.
+        /// </summary>
+        internal static be.recipe.services.core.StatusType Status(RecipeRefusal refusal, string operation)
+        {
             var status = new be.recipe.services.core.StatusType();
-            status.setCode(code);
-            status.setMessageCode(messageCode);
-            if (en != null)
+            status.setCode(refusal == null ? "100" : refusal.Code);
+            if (refusal == null) return status;
+            status.setMessageCode(refusal.MessageCode);
+            var violation = new be.recipe.services.core.ValidationReport.Violation();
+            violation.setName(refusal.MessageCode);
+            violation.setPropertyPath("");
+            violation.setUsecase(operation);
+            violation.setTranslations(new be.recipe.services.core.ValidationReport.Violation.Translations());
+            foreach (var text in new[] { Localised(refusal.English, be.recipe.services.core.LangageType.EN), Localised(refusal.Dutch ?? refusal.English, be.recipe.services.core.LangageType.NL), Localised(refusal.French ?? refusal.English, be.recipe.services.core.LangageType.FR) })
             {
-                status.getMessages().add(Localised(en, be.recipe.services.core.LangageType.EN));
-                status.getMessages().add(Localised(nl ?? en, be.recipe.services.core.LangageType.NL));
-                status.getMessages().add(Localised(fr ?? en, be.recipe.services.core.LangageType.FR));
+                status.getMessages().add(text);
+                violation.getTranslations().getMessages().add(text);
             }
-            response.setStatus(status);
+            status.setValidationReport(new be.recipe.services.core.ValidationReport());
+            status.getValidationReport().getViolations().add(violation);
+            return status;
         }
 
         private static be.recipe.services.core.LocalisedString Localised(string text, be.recipe.services.core.LangageType lang)

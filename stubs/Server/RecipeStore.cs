@@ -83,8 +83,17 @@ namespace StandIn.Server
         public string Email;
         public string Phone;
         public string ContactPreference;
+        /// <summary>The pharmacy's last message to the patient (accept, reject, fulfil).</summary>
+        public string Message;
 
         public bool IsActive { get { return Status == ReservationState.REQUESTED || Status == ReservationState.REQUESTED_WITHOUT_COMMITMENT || Status == ReservationState.ACCEPTED || Status == ReservationState.CANCELLATION_REQUESTED; } }
+    }
+
+    /// <summary>A pharmacy's profile: whether it takes reservations (ENABLED/DISABLED) and how to reach it (ANY, EMAIL, PHONE_NUMBER).</summary>
+    public sealed class StoredProfile
+    {
+        public string ReservationFeature;
+        public string CommunicationChannel;
     }
 
     /// <summary>A mandate (relation): the holder may act for the patient.</summary>
@@ -148,6 +157,15 @@ namespace StandIn.Server
             return new RecipeRefusal("300", "error.validation", "Invalid request: " + what, "Ongeldige aanvraag: " + what, "Demande invalide : " + what);
         }
 
+        public static RecipeRefusal WrongStatus(StoredReservation r, string action)
+        {
+            string s = r.Status.ToString();
+            return new RecipeRefusal("300", "error.reservation.status." + s.ToLowerInvariant(),
+                "The reservation of " + r.Rid + " cannot be " + action + ": its status is " + s,
+                "De reservatie van " + r.Rid + " kan niet " + action + " worden: de status is " + s,
+                "La réservation de " + r.Rid + " ne peut pas être " + action + " : son statut est " + s);
+        }
+
         public static RecipeRefusal WrongStatus(StoredPrescription p, string action)
         {
             string s = p.Status.ToString();
@@ -177,6 +195,7 @@ namespace StandIn.Server
         private readonly List<StoredNotification> notifications = new List<StoredNotification>();
         private readonly List<StoredReservation> reservations = new List<StoredReservation>();
         private readonly List<StoredMandate> mandates = new List<StoredMandate>();
+        private readonly Dictionary<string, StoredProfile> profiles = new Dictionary<string, StoredProfile>();
         private readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
         private readonly Dictionary<string, string> validationProperties = new Dictionary<string, string>();
 
@@ -193,6 +212,8 @@ namespace StandIn.Server
         public List<StoredNotification> Notifications { get { return notifications; } }
         public List<StoredReservation> Reservations { get { return reservations; } }
         public List<StoredMandate> Mandates { get { return mandates; } }
+        /// <summary>The profiles by pharmacy NIHII, as each pharmacy last set it.</summary>
+        public Dictionary<string, StoredProfile> Profiles { get { return profiles; } }
         public IDictionary<string, string> ValidationProperties { get { return validationProperties; } }
 
         /// <summary>Adds a mandate: holderId may act for patientId (holder type GMH, PMH or RMH).</summary>
@@ -367,6 +388,24 @@ namespace StandIn.Server
                 r.Status = ReservationState.CANCELLED;
                 r.LastUpdate = DateTime.Now;
             }
+        }
+
+        /// <summary>The prescription's reservation (the last one made); refused when it has none.</summary>
+        public StoredReservation ReservationOf(string rid)
+        {
+            StoredPrescription p = Get(rid);
+            StoredReservation r = reservations.LastOrDefault(x => x.Rid == p.Rid);
+            if (r == null) throw RecipeRefusal.Invalid("the prescription " + p.Rid + " has no reservation");
+            return r;
+        }
+
+        /// <summary>Moves the reservation to the status when it is in one of the statuses it may come from.</summary>
+        public void Move(StoredReservation r, string who, string action, ReservationState to, params ReservationState[] from)
+        {
+            if (!from.Contains(r.Status)) throw RecipeRefusal.WrongStatus(r, action);
+            r.Status = to;
+            r.LastUpdate = DateTime.Now;
+            Record(Get(r.Rid), who, "reservation " + action);
         }
 
         /// <summary>Whether a pharmacy may see the prescription in the patient's lists (the patient's vision).</summary>

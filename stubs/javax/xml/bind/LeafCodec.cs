@@ -29,7 +29,13 @@ namespace javax.xml.bind
 
         internal static bool IsJavaEnum(Type t)
         {
-            return t != null && typeof(java.lang.Enum).IsAssignableFrom(t) && t != typeof(java.lang.Enum);
+            return t != null && ((typeof(java.lang.Enum).IsAssignableFrom(t) && t != typeof(java.lang.Enum)) || IsEnumLike(t));
+        }
+
+        /// <summary>A sealed class of constants written as value() and read with fromValue(string), as xsd generates for enumerations.</summary>
+        private static bool IsEnumLike(Type t)
+        {
+            return t.IsSealed && t.GetMethod("fromValue", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string) }, null) != null && t.GetMethod("value", Type.EmptyTypes) != null;
         }
 
         internal static bool IsEnumType(Type t)
@@ -184,6 +190,7 @@ namespace javax.xml.bind
 
         private static Type EnumClass(Type t)
         {
+            if (!typeof(java.lang.Enum).IsAssignableFrom(t)) return t;
             while (t.BaseType != null && t.BaseType != typeof(java.lang.Enum)) t = t.BaseType;
             return t;
         }
