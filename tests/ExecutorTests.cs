@@ -107,6 +107,20 @@ namespace Tests
         }
 
         [Fact]
+        public void WrongFallbackPasswordIsReportedAndLeavesTheKeyStoresForTheRightOne()
+        {
+            StandInEnv.AsPharmacy();
+            ApplicationConfig.getInstance().setProperty("sessionmanager.keystore.dir", Path.Combine(Path.GetTempPath(), "keys-" + Guid.NewGuid().ToString("N")));
+            ApplicationConfig.getInstance().setProperty("sessionmanager.encryption.keystore.password", "secret");
+            BeIDFactory.setInstantiator(new BeIDNetInstantiator());
+            SessionUtil.createSession(SessionType.EID_SESSION, PropertyHandler.getInstance().getPropertiesCopy(), null, null);
+            var e = Assert.Throws<IntegrationModuleException>(() => SessionUtil.createSession(SessionType.FALLBACK_SESSION, PropertyHandler.getInstance().getPropertiesCopy(), StandInEnv.PharmacistSsin, "wrong"));
+            Assert.Equal(I18nHelper.getLabel("error.personal.key.unlock", new object[] { StandInEnv.PharmacistSsin }), e.getMessage());
+            SessionUtil.createSession(SessionType.FALLBACK_SESSION, PropertyHandler.getInstance().getPropertiesCopy(), StandInEnv.PharmacistSsin, "secret");
+            ApplicationConfig.getInstance().assertValidPharmacySession();
+        }
+
+        [Fact]
         public void FallbackSessionGivesAPharmacySamlToken()
         {
             StandInEnv.AsPharmacy();

@@ -51,6 +51,11 @@ namespace be.business.connector.session
 			{
 				throw;
 			}
+			catch (global::be.draratro.technicalconnector.exception.TechnicalConnectorException e) when (e.getCause() is global::be.draratro.technicalconnector.exception.UnsealConnectorException)
+			{
+				// A key store refused the password: say so rather than "no valid session".
+				throw new IntegrationModuleException(I18nHelper.getLabel("error.personal.key.unlock", new object[] { inss }), e);
+			}
 			catch (global::System.Exception e)
 			{
 				throw new IntegrationModuleException(I18nHelper.getLabel("error.invalid.session"), e);

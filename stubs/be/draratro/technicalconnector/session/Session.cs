@@ -41,7 +41,7 @@ namespace be.draratro.technicalconnector.session
         public virtual SessionItem createSession(string hokPassword, string encryptionPassword)
         {
             BeIDCard card = BeIDFactory.getBeIDCard();
-            return create(card.getSsin(), card.getAuthenticationCredential(), encryptionPassword);
+            return create(card.getSsin(), card.getAuthenticationCredential(), encryptionCredential(card.getSsin(), encryptionPassword));
         }
 
         /// <summary>Fallback session: the holder-of-key key comes from the identification key store
@@ -51,17 +51,23 @@ namespace be.draratro.technicalconnector.session
             ConfigValidator config = ConfigFactory.getConfigValidator();
             ssin = string.IsNullOrEmpty(ssin) ? config.getProperty("user.inss") : ssin;
             if (string.IsNullOrEmpty(ssin)) throw new TechnicalConnectorException("A fallback session needs the SSIN of the user");
+            // A store that exists is opened before a missing one is made, so a password it refuses makes no store.
+            Credential encryption = File.Exists(keystore("sessionmanager.encryption.keystore", "encryption", ssin)) ? encryptionCredential(ssin, encryptionPassword) : null;
             Credential hok = Credential.loadOrCreate(keystore("sessionmanager.identification.keystore", "identification", ssin), hokPassword,
                 "CN=" + ssin + " (Fallback identification), SERIALNUMBER=" + ssin + ", C=BE");
-            return create(ssin, hok, encryptionPassword);
+            return create(ssin, hok, encryption ?? encryptionCredential(ssin, encryptionPassword));
         }
 
-        private SessionItem create(string ssin, Credential holderOfKey, string encryptionPassword)
+        private static Credential encryptionCredential(string ssin, string encryptionPassword)
+        {
+            return Credential.loadOrCreate(keystore("sessionmanager.encryption.keystore", "encryption", ssin),
+                encryptionPassword ?? ConfigFactory.getConfigValidator().getProperty("sessionmanager.encryption.keystore.password", ""),
+                "CN=" + ssin + " (Encryption), SERIALNUMBER=" + ssin + ", C=BE");
+        }
+
+        private SessionItem create(string ssin, Credential holderOfKey, Credential encryption)
         {
             ConfigValidator config = ConfigFactory.getConfigValidator();
-            Credential encryption = Credential.loadOrCreate(keystore("sessionmanager.encryption.keystore", "encryption", ssin),
-                encryptionPassword ?? config.getProperty("sessionmanager.encryption.keystore.password", ""),
-                "CN=" + ssin + " (Encryption), SERIALNUMBER=" + ssin + ", C=BE");
             StsRequest request = new StsRequest { Ssin = ssin, ValidityHours = config.getIntegerProperty("sessionmanager.validity.hours", 24), EncryptionToken = encryption.getETK().getEncoded() };
             for (int i = 1; config.getProperty("sessionmanager.samlattribute." + i) != null; i++)
             {
