@@ -145,6 +145,19 @@ namespace Tests
         }
 
         [Fact]
+        public void GetPrescriptionCarriesThePatientsInsurabilityUnlessTheCheckIsDisabled()
+        {
+            lock (StandInEnv.Server.Store.Sync) StandInEnv.Server.Store.Insurability[StandInEnv.Patient] = "insured, CT1/CT2 110/110";
+            string rid = StandInEnv.CreatePrescription(), other = StandInEnv.CreatePrescription();
+            StandInEnv.AsPharmacy();
+            var got = Module().getPrescription(rid, "", null);
+            Assert.Contains("Insurability of patient " + StandInEnv.Patient + ": insured, CT1/CT2 110/110", got.getInsurabilityResponse());
+            Assert.NotNull(got.getMessageId());
+            ApplicationConfig.getInstance().setProperty("patient.insurability.disable", "true");
+            Assert.Null(Module().getPrescription(other, "", null).getInsurabilityResponse());
+        }
+
+        [Fact]
         public void GetAndMarkAsDeliveredGivesTheContentAndDelivers()
         {
             string rid = StandInEnv.CreatePrescription();

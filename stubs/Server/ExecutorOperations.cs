@@ -53,6 +53,7 @@ namespace StandIn.Server
             {
                 call.Store.TakeInProcess(p, pharmacy, "read");
             }
+            if (!((be.belvilio.draratro.recipe.protocol.v4.GetPrescriptionForExecutorRequestType)call.Request).isDisablePatientInsurabilityCheckParam()) call.Insurability = Insurability(call, p.PatientId);
             var result = new GetPrescriptionForExecutorResultSealed();
             result.setRid(p.Rid);
             result.setCreationDate(RecipeStore.Calendar(p.Created));
@@ -373,6 +374,27 @@ namespace StandIn.Server
             if (param.getReservationFeature() == null || param.getCommunicationChannelSpecification() == null) throw RecipeRefusal.Invalid("a profile needs both the reservation feature and the communication channel");
             call.Store.Profiles[pharmacy] = new StoredProfile { ReservationFeature = param.getReservationFeature().name(), CommunicationChannel = param.getCommunicationChannelSpecification().name() };
             return new UpdateProfileResult();
+        }
+
+        /// <summary>
+        /// The insurability service's answer for the patient: status 200 with the state the server
+        /// knows (--insurability), or 404 saying it knows none.
+        /// </summary>
+        private static be.belvilio.draratro.insurability.protocol.v2.GetInsurabilityForPharmacistResponse Insurability(RecipeCall call, string patient)
+        {
+            string state;
+            bool known = call.Store.Insurability.TryGetValue(patient, out state);
+            var status = new be.belvilio.draratro.commons.core.v1.StatusType();
+            status.setCode(known ? "200" : "404");
+            var message = new be.belvilio.draratro.commons.core.v1.LocalisedString();
+            message.setLang(be.belvilio.draratro.commons.core.v1.LangageType.EN);
+            message.setValue(known ? "Insurability of patient " + patient + ": " + state : "No insurability known for patient " + patient);
+            status.getMessages().add(message);
+            var answer = new be.belvilio.draratro.insurability.protocol.v2.GetInsurabilityForPharmacistResponse();
+            answer.setStatus(status);
+            answer.setId("urn:uuid:" + Guid.NewGuid());
+            answer.setInResponseTo(((be.belvilio.draratro.recipe.protocol.v4.GetPrescriptionForExecutorRequestType)call.Request).getId());
+            return answer;
         }
 
         /// <summary>The executor's view of an open prescription (content still encrypted with its KGSS key).</summary>

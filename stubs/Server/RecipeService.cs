@@ -23,6 +23,8 @@ namespace StandIn.Server
         public object Param;
         public RecipeStore Store;
         public Platform Platform;
+        /// <summary>The insurability answer that rides along in the reply (GetPrescriptionForExecutor), if any.</summary>
+        public be.belvilio.draratro.insurability.protocol.v2.GetInsurabilityForPharmacistResponse Insurability;
 
         /// <summary>The caller's pharmacy NIHII; refused when the session is not a pharmacy's.</summary>
         public string Pharmacy
@@ -201,11 +203,12 @@ namespace StandIn.Server
             var status = new be.belvilio.draratro.commons.core.v1.StatusType();
             status.setCode("200");
             ((be.belvilio.draratro.commons.protocol.v2.StatusResponseType)response).setStatus(status);
+            if (call.Insurability != null) Invoke(response, "setGetInsurabilityForPharmacistResponse", call.Insurability);
             object jaxbElement = Invoke(new be.belvilio.draratro.recipe.protocol.v4.ObjectFactory(), "create" + name + "Response", response);
 
             java.io.StringWriter writer = new java.io.StringWriter();
             javax.xml.bind.JAXBContext.newInstance(new java.lang.Class[] { Class(responseType) }).createMarshaller().marshal(jaxbElement, (java.io.Writer)writer);
-            return Soap.Envelope(writer.toString());
+            return Soap.Envelope(writer.toString(), call.Insurability?.getId());
         }
 
         /// <summary>Sets the result's status (success when no refusal) when it has none yet; results of every kind carry getStatus/setStatus.</summary>

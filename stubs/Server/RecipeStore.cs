@@ -195,6 +195,7 @@ namespace StandIn.Server
         private readonly List<StoredNotification> notifications = new List<StoredNotification>();
         private readonly List<StoredReservation> reservations = new List<StoredReservation>();
         private readonly List<StoredMandate> mandates = new List<StoredMandate>();
+        private readonly Dictionary<string, string> insurability = new Dictionary<string, string>();
         private readonly Dictionary<string, StoredProfile> profiles = new Dictionary<string, StoredProfile>();
         private readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
         private readonly Dictionary<string, string> validationProperties = new Dictionary<string, string>();
@@ -212,6 +213,8 @@ namespace StandIn.Server
         public List<StoredNotification> Notifications { get { return notifications; } }
         public List<StoredReservation> Reservations { get { return reservations; } }
         public List<StoredMandate> Mandates { get { return mandates; } }
+        /// <summary>What the insurability service (a host that can't be had) knows: the state of each patient's insurability by SSIN.</summary>
+        public Dictionary<string, string> Insurability { get { return insurability; } }
         /// <summary>The profiles by pharmacy NIHII, as each pharmacy last set it.</summary>
         public Dictionary<string, StoredProfile> Profiles { get { return profiles; } }
         public IDictionary<string, string> ValidationProperties { get { return validationProperties; } }

@@ -64,13 +64,14 @@ namespace StandIn.Server
             return payload;
         }
 
-        /// <summary>An envelope whose body holds the given XML (one element).</summary>
-        public static byte[] Envelope(string payloadXml)
+        /// <summary>An envelope whose body holds the given XML (one element), with a WS-Addressing MessageID header when one is given.</summary>
+        public static byte[] Envelope(string payloadXml, string messageId = null)
         {
             var doc = new XmlDocument();
             XmlElement env = doc.CreateElement("soapenv", "Envelope", SoapNs);
             doc.AppendChild(env);
-            env.AppendChild(doc.CreateElement("soapenv", "Header", SoapNs));
+            XmlNode header = env.AppendChild(doc.CreateElement("soapenv", "Header", SoapNs));
+            if (messageId != null) header.AppendChild(doc.CreateElement("wsa", "MessageID", "http://www.w3.org/2005/08/addressing")).InnerText = messageId;
             XmlElement body = (XmlElement)env.AppendChild(doc.CreateElement("soapenv", "Body", SoapNs));
             if (payloadXml != null)
             {

@@ -230,7 +230,7 @@ namespace StandIn.Server
 
     /// <summary>
     /// mono StandInServer.exe PORT [--data-dir DIR] [--validation-properties FILE] [--page-size N]
-    /// [--mandate PATIENT,HOLDER[,GMH|PMH|RMH[,FIRSTNAME,LASTNAME]]]... [--quiet]
+    /// [--mandate PATIENT,HOLDER[,GMH|PMH|RMH[,FIRSTNAME,LASTNAME]]]... [--insurability PATIENT,STATE]... [--quiet]
     /// </summary>
     public static class Program
     {
@@ -240,6 +240,7 @@ namespace StandIn.Server
             string dataDir = null, validation = null;
             int pageSize = 10;
             var mandates = new List<string>();
+            var insurabilities = new List<string>();
             for (int i = 0; i < args.Length; i++)
             {
                 string a = args[i];
@@ -254,6 +255,7 @@ namespace StandIn.Server
                     else if (a == "--validation-properties") validation = next();
                     else if (a == "--page-size") pageSize = int.Parse(next());
                     else if (a == "--mandate") mandates.Add(next());
+                    else if (a == "--insurability") insurabilities.Add(next());
                     else if (a == "--quiet") Log.Quiet = true;
                     else if (a == "-h" || a == "--help") return Usage(null);
                     else if (port == 0 && int.TryParse(a, out port) && port > 0 && port < 65536) { }
@@ -275,6 +277,12 @@ namespace StandIn.Server
                 string[] p = m.Split(',');
                 if (p.Length < 2) return Usage("--mandate needs PATIENT,HOLDER");
                 server.Store.AddMandate(p[0].Trim(), p[1].Trim(), p.Length > 2 ? p[2].Trim() : null, p.Length > 3 ? p[3].Trim() : null, p.Length > 4 ? p[4].Trim() : null);
+            }
+            foreach (string m in insurabilities)
+            {
+                string[] p = m.Split(new[] { ',' }, 2);
+                if (p.Length < 2) return Usage("--insurability needs PATIENT,STATE");
+                server.Store.Insurability[p[0].Trim()] = p[1].Trim();
             }
             try
             {
@@ -301,7 +309,7 @@ namespace StandIn.Server
         private static int Usage(string error)
         {
             if (error != null) Console.Error.WriteLine(error);
-            Console.Error.WriteLine("usage: mono StandInServer.exe PORT [--data-dir DIR] [--validation-properties FILE] [--page-size N] [--mandate PATIENT,HOLDER[,GMH|PMH|RMH[,FIRSTNAME,LASTNAME]]]... [--quiet]");
+            Console.Error.WriteLine("usage: mono StandInServer.exe PORT [--data-dir DIR] [--validation-properties FILE] [--page-size N] [--mandate PATIENT,HOLDER[,GMH|PMH|RMH[,FIRSTNAME,LASTNAME]]]... [--insurability PATIENT,STATE]... [--quiet]");
             Console.Error.WriteLine("Plays the recipe v4 services (/recipe/executor/v4, /recipe/prescriber/v4, /recipe/patient/v4) and the platform (/sts, /etkdepot, /kgss) on http://127.0.0.1:PORT.");
             return error == null ? 0 : 1;
         }
