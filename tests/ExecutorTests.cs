@@ -118,6 +118,7 @@ namespace Tests
             Assert.Equal(I18nHelper.getLabel("error.personal.key.unlock", new object[] { StandInEnv.PharmacistSsin }), e.getMessage());
             SessionUtil.createSession(SessionType.FALLBACK_SESSION, PropertyHandler.getInstance().getPropertiesCopy(), StandInEnv.PharmacistSsin, "secret");
             ApplicationConfig.getInstance().assertValidPharmacySession();
+            StandInEnv.AsPharmacy(); // the ETK depot hands out the pharmacy's usual encryption key again
         }
 
         [Fact]
