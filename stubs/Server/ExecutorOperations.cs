@@ -320,7 +320,7 @@ namespace StandIn.Server
             else if (param.getFulfill() != null) result.setFulfillReservationResult(done);
             else if (param.getAcceptCancellationRequest() != null) result.setAcceptReservationCancellationResult(done);
             else throw RecipeRefusal.Invalid("no reservation action given");
-            try
+            done.setStatus(RecipeService.Outcome(call, () =>
             {
                 StoredReservation r = call.Store.ReservationOf(param.getRid());
                 if (!RecipeStore.SameNihii(r.ExecutorId, pharmacy)) throw RecipeRefusal.NotAllowed("the reservation of " + r.Rid + " is at another pharmacy");
@@ -343,13 +343,7 @@ namespace StandIn.Server
                 {
                     call.Store.Move(r, pharmacy, "cancelled", ReservationState.CANCELLED, ReservationState.CANCELLATION_REQUESTED);
                 }
-                done.setStatus(RecipeService.Status(null, call.Operation));
-            }
-            catch (RecipeRefusal refusal)
-            {
-                done.setStatus(RecipeService.Status(refusal, call.Operation));
-                Log.Info("executor UpdateReservation refused: " + refusal.English);
-            }
+            }));
             return result;
         }
 

@@ -233,22 +233,18 @@ namespace StandIn.Server
         private static UpdateReservationResult UpdateReservation(RecipeCall call, UpdateReservationParam param)
         {
             var result = new UpdateReservationResult();
-            var cancelled = new CancelReservationResult();
-            var contact = new ContactDetailsResult();
-            if (param.getCancel() != null) result.setCancelReservationResult(cancelled);
-            else if (param.getContactDetails() != null) result.setContactDetailsResult(contact);
-            else throw RecipeRefusal.Invalid("no reservation action given");
-            try
+            if (param.getCancel() != null)
             {
-                StoredPrescription p = Own(call, param.getRid(), null);
-                StoredReservation r = call.Store.ReservationOf(p.Rid);
-                if (param.getCancel() != null)
+                result.setCancelReservationResult(new CancelReservationResult());
+                result.getCancelReservationResult().setStatus(RecipeService.Outcome(call, () => Cancel(call, call.Store.ReservationOf(Own(call, param.getRid(), null).Rid))));
+            }
+            else if (param.getContactDetails() != null)
+            {
+                result.setContactDetailsResult(new ContactDetailsResult());
+                result.getContactDetailsResult().setStatus(RecipeService.Outcome(call, () =>
                 {
-                    Cancel(call, r);
-                    cancelled.setStatus(RecipeService.Status(null, call.Operation));
-                }
-                else
-                {
+                    StoredPrescription p = Own(call, param.getRid(), null);
+                    StoredReservation r = call.Store.ReservationOf(p.Rid);
                     ContactDetails details = param.getContactDetails();
                     string preference = Preference(details.getContactPreference(), details.getEmailAddress(), details.getTelephoneNumber());
                     if (!r.IsActive) throw RecipeRefusal.WrongStatus(r, "changed");
@@ -257,15 +253,9 @@ namespace StandIn.Server
                     r.ContactPreference = preference;
                     r.LastUpdate = DateTime.Now;
                     call.Store.Record(p, call.Ssin, "reservation contact details changed");
-                    contact.setStatus(RecipeService.Status(null, call.Operation));
-                }
+                }));
             }
-            catch (RecipeRefusal refusal)
-            {
-                cancelled.setStatus(RecipeService.Status(refusal, call.Operation));
-                contact.setStatus(RecipeService.Status(refusal, call.Operation));
-                Log.Info("patient UpdateReservation refused: " + refusal.English);
-            }
+            else throw RecipeRefusal.Invalid("no reservation action given");
             return result;
         }
 

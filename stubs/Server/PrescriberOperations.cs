@@ -267,7 +267,8 @@ namespace StandIn.Server
                 .Where(p => Within(p.Created, param.getBetween()) && Within(p.ExpirationDate, param.getExpiringBetween()))
                 .Where(p => param.getPrescriberId() == null || RecipeStore.SameNihii(p.PrescriberId, param.getPrescriberId()))
                 .ToList();
-            IEnumerable<StoredPrescription> visible = found.Where(p => RecipeStore.VisibleToPrescriber(p, prescriber)).OrderByDescending(p => p.Created);
+            List<StoredPrescription> shown = found.Where(p => RecipeStore.VisibleToPrescriber(p, prescriber)).ToList();
+            IEnumerable<StoredPrescription> visible = shown.OrderByDescending(p => p.Created);
             if (param.getSortOptions() != null)
             {
                 foreach (PrescriptionSortedBy.SortedBy sort in param.getSortOptions().getSortedBies().toArray().Cast<PrescriptionSortedBy.SortedBy>().Reverse())
@@ -299,7 +300,7 @@ namespace StandIn.Server
                 partial.getPrescriptions().add(item);
             }
             partial.setHasMoreResults(hasMore);
-            partial.setHasHidden(found.Count > found.Count(p => RecipeStore.VisibleToPrescriber(p, prescriber)));
+            partial.setHasHidden(found.Count > shown.Count);
             var result = new ListPrescriptionsResult();
             result.setPartial(partial);
             return result;

@@ -224,6 +224,21 @@ namespace StandIn.Server
             set.Invoke(result, new object[] { Status(refusal, operation) });
         }
 
+        /// <summary>The status of one action answered inside a result (the reservation updates): 100 when it runs, else its refusal's.</summary>
+        internal static be.recipe.services.core.StatusType Outcome(RecipeCall call, Action action)
+        {
+            try
+            {
+                action();
+                return Status(null, call.Operation);
+            }
+            catch (RecipeRefusal refusal)
+            {
+                Log.Info(call.Port.ToString().ToLowerInvariant() + " " + call.Operation + " refused: " + refusal.English);
+                return Status(refusal, call.Operation);
+            }
+        }
+
         /// <summary>
         /// A status: code 100, or the refusal's code, message code and messages (FR/NL/EN) with a
         /// validation report of one violation on the whole request, named by the message code.
