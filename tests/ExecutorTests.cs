@@ -110,7 +110,8 @@ namespace Tests
         public void WrongFallbackPasswordIsReportedAndLeavesTheKeyStoresForTheRightOne()
         {
             StandInEnv.AsPharmacy();
-            ApplicationConfig.getInstance().setProperty("sessionmanager.keystore.dir", Path.Combine(Path.GetTempPath(), "keys-" + Guid.NewGuid().ToString("N")));
+            // A new identification key store beside the pharmacy's encryption key store, so the pharmacy keeps its one ETK.
+            ApplicationConfig.getInstance().setProperty("sessionmanager.identification.keystore", Path.Combine(Path.GetTempPath(), "identification-" + Guid.NewGuid().ToString("N") + ".ks"));
             ApplicationConfig.getInstance().setProperty("sessionmanager.encryption.keystore.password", "secret");
             BeIDFactory.setInstantiator(new BeIDNetInstantiator());
             SessionUtil.createSession(SessionType.EID_SESSION, PropertyHandler.getInstance().getPropertiesCopy(), null, null);
@@ -118,7 +119,6 @@ namespace Tests
             Assert.Equal(I18nHelper.getLabel("error.personal.key.unlock", new object[] { StandInEnv.PharmacistSsin }), e.getMessage());
             SessionUtil.createSession(SessionType.FALLBACK_SESSION, PropertyHandler.getInstance().getPropertiesCopy(), StandInEnv.PharmacistSsin, "secret");
             ApplicationConfig.getInstance().assertValidPharmacySession();
-            StandInEnv.AsPharmacy(); // the ETK depot hands out the pharmacy's usual encryption key again
         }
 
         [Fact]
