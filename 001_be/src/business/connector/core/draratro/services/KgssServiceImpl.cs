@@ -194,7 +194,7 @@ namespace be.business.connector.core.draratro.services
                     throw new IntegrationModuleException(message);
                 }
 
-                // With two fields the reader still gets one value, the empty string.
+                // With two fields the reader gets no value.
                 String value = "";
                 if (split.Length == 3)
                 {
@@ -209,7 +209,10 @@ namespace be.business.connector.core.draratro.services
                 CredentialType credentialType = new CredentialType();
                 credentialType.setNamespace(split[0]);
                 credentialType.setName(split[1]);
-                credentialType.getValues().add(value);
+                if (split.Length == 3)
+                {
+                    credentialType.getValues().add(value);
+                }
                 allowedReaders.add(credentialType);
             }
 
