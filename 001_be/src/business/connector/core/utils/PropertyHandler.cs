@@ -200,7 +200,10 @@ namespace be.business.connector.core.utils
                     for (Iterator iter = this.properties.keySet().iterator(); iter.hasNext();)
                     {
                         object key = iter.next();
-                        LOG.debug(key + " = " + this.properties.getProperty((string) key));
+                        if (!StringUtils.contains(((string) key).ToLower(), "password"))
+                        {
+                            LOG.debug(key + " = " + this.properties.getProperty((string) key));
+                        }
                     }
 
                 }
@@ -241,8 +244,9 @@ namespace be.business.connector.core.utils
         {
             // The generator receives the absolute parent directory by default, and backslashes are
             // turned into forward slashes. Example: "C:\cfg\app.properties" yields "C:/cfg". A
-            // file with no parent passes null to the generator.
-            return ((string) parentPathGenerator.apply(path(propertyfile).getParent())).Replace("\\", "/");
+            // file with no parent passes the absolute parent of the file to the generator.
+            Path parent = path(propertyfile).getParent();
+            return ((string) parentPathGenerator.apply(parent != null ? parent : path(propertyfile).toAbsolutePath().getParent())).Replace("\\", "/");
         }
 
         private static InputStream inputStream(string propertyfile)
