@@ -26,6 +26,11 @@ namespace org.joda.time
 			return formatter.parseLocalDate(str);
 		}
 
+		public bool isBefore(LocalDate other)
+		{
+			return date < other.date;
+		}
+
 		public bool equals(object obj)
 		{
 			LocalDate other = obj as LocalDate;

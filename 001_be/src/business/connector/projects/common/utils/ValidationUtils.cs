@@ -130,6 +130,11 @@ namespace be.business.connector.projects.common.utils
 				string label = I18nHelper.getLabel("error.validation.expirationdate1", null);
 				throw new IntegrationModuleValidationException(label, label);
 			}
+			if (expirationDate.isBefore(today))
+			{
+				string label2 = I18nHelper.getLabel("error.validation.expirationdate3", null);
+				throw new IntegrationModuleValidationException(label2, label2);
+			}
 		}
 
 		/// <summary>
