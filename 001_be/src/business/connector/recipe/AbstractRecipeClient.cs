@@ -358,7 +358,10 @@ namespace be.business.connector.recipe
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void initEncryption(EncryptionUtils encryptionUtils)
 		{
-			((DraratroCipher)(object)cipher).crypto = null;
+			if ((object)cipher is DraratroCipher)
+			{
+				((DraratroCipher)(object)cipher).crypto = null;
+			}
 			// The response key wraps this same secret key, so replies are decrypted with the key
 			// generated here until the next refresh.
 			symmKey = encryptionUtils.generateSecretKey();
