@@ -379,12 +379,12 @@ public class ExecutorIntegrationModuleV3Impl : AbstractExecutorIntegrationModule
                     ajcThis.getAdministrativeInfo(rid);
                 // This replaces the prescriber identifier that getAdministrativeInfo just set (the
                 // cached NIHII11 value or the fixed one) with the prescriberId argument, typed
-                // SSIN.
+                // NIHII11.
                 administrativeInfo
                     .setPrescriberIdentifier(ajcThis
                                                  .createIdentifierType(prescriberId,
                                                                        be.business.connector.core.domain.IdentifierTypes
-                                                                           .SSIN.name()));
+                                                                           .NIHII11.name()));
                 request
                     .setAdministrativeInformation
                         (administrativeInfo);
