@@ -141,7 +141,7 @@ namespace Tests
             AsPatient().update(be.recipe.api.patient.CancelReservation.Legacy.of(Rid(rid)));
             Assert.Equal(Reservation.Status.CANCELLED, Reserving(rid).status());
             Assert.Throws<Rejected>(() => AsPatient().update(be.recipe.api.patient.CancelReservation.of(Rid(rid))));
-            AsPharmacy().update(FulfillReservation.of(Rid(rid)));
+            Assert.Throws<Rejected>(() => AsPharmacy().update(FulfillReservation.of(Rid(rid))));
             Assert.Equal(Reservation.Status.CANCELLED, Reserving(rid).status());
         }
 

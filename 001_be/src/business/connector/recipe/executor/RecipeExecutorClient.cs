@@ -660,8 +660,8 @@ namespace be.business.connector.recipe.executor
         {
             UpdateReservationParam updateReservationParam = updateReservationParams(request.prescriptionRid);
             updateReservationParam.setAccept(toJAXB(request));
-            // Accept checks its sub-result for rejection. Reject and fulfill below do not inspect
-            // their results.
+            // Accept checks its sub-result for rejection. Reject and fulfill below check theirs
+            // too.
             fromJAXB(update(updateReservationParam, global::ikvm.@internal.ClassLiteral<be.recipe.api.executor.AcceptReservation>.Value).getAcceptReservationResult(), request);
         }
 
@@ -669,7 +669,7 @@ namespace be.business.connector.recipe.executor
         {
             UpdateReservationParam updateReservationParam = updateReservationParams(request.prescriptionRid);
             updateReservationParam.setReject(toJAXB(request));
-            update(updateReservationParam, global::ikvm.@internal.ClassLiteral<be.recipe.api.executor.RejectReservation>.Value);
+            fromJAXB(update(updateReservationParam, global::ikvm.@internal.ClassLiteral<be.recipe.api.executor.RejectReservation>.Value).getRejectReservationResult(), (object)request);
         }
 
         public virtual void update(AcceptReservationCancellationRequest request)
@@ -683,7 +683,7 @@ namespace be.business.connector.recipe.executor
         {
             UpdateReservationParam updateReservationParam = updateReservationParams(request.prescriptionRid);
             updateReservationParam.setFulfill(toJAXB(request));
-            update(updateReservationParam, global::ikvm.@internal.ClassLiteral<be.recipe.api.executor.FulfillReservation>.Value);
+            fromJAXB(update(updateReservationParam, global::ikvm.@internal.ClassLiteral<be.recipe.api.executor.FulfillReservation>.Value).getFulfillReservationResult(), (object)request);
         }
 
         public virtual void updateProfile(UpdateProfile request) => update(toJAXB(request));
