@@ -17,8 +17,8 @@ namespace be.business.connector.recipe.executor.dto
     public class ListReservationsResultWithExceptions : ResponseType
     {
         /// <summary>
-        /// Sorted by creation date only: two items created at the same Calendar instant are one
-        /// key, and the later addItem overwrites the earlier item's entry.
+        /// Sorted by creation date; distinct items created at the same Calendar instant are kept
+        /// apart in the order they were added.
         /// </summary>
         [Signature("Ljava/util/Map<Lbe/recipe/services/executor/ListReservationsResultItem;Lbe/business/connector/core/exceptions/IntegrationModuleException;>;")]
         internal Map itemMap;
@@ -80,8 +80,8 @@ namespace be.business.connector.recipe.executor.dto
 	    })]
         public ListReservationsResultWithExceptions()
         {
-            // TreeMap keeps items in creation-date order independent of insertion order.
-            items = new TreeMap(Comparators.comparing(ListReservationsResultWithExceptions.byCreationDate()));
+            // TreeMap keeps items in creation-date order; equal dates keep insertion order.
+            items = new TreeMap(new CreationOrderComparator(Comparators.comparing(ListReservationsResultWithExceptions.byCreationDate())));
         }
 
         [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -147,6 +147,39 @@ namespace be.business.connector.recipe.executor.dto
             public virtual object apply(object value)
             {
                 return apply((ListReservationsResultItem)value);
+            }
+        }
+
+        private sealed class CreationOrderComparator : java.lang.Object, Comparator
+        {
+            private readonly Comparator byDate;
+
+            private readonly HashMap order = new HashMap();
+
+            internal CreationOrderComparator(Comparator byDate)
+            {
+                this.byDate = byDate;
+            }
+
+            public int compare(object left, object right)
+            {
+                int result = byDate.compare(left, right);
+                if (result != 0 || left == right)
+                {
+                    return result;
+                }
+                return Long.compare(indexOf(left), indexOf(right));
+            }
+
+            private long indexOf(object item)
+            {
+                Long index = (Long)order.get(item);
+                if (index == null)
+                {
+                    index = Long.valueOf(order.size());
+                    order.put(item, index);
+                }
+                return index.longValue();
             }
         }
 
