@@ -4,7 +4,7 @@ namespace be.business.connector.recipe.patient.domain {
     /// <summary>
     /// The namespace string must match the other patient types for the response to bind.
     /// </summary>
-    [javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+    [javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
     [javax.xml.bind.annotation.XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
     [javax.xml.bind.annotation.XmlType(name = "GetPrescriptionStatusResponse")]
     public class GetPrescriptionStatusResponse : java.lang.Object {
