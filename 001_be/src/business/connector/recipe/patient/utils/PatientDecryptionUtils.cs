@@ -134,6 +134,10 @@ namespace be.business.connector.recipe.patient.utils
 
         public virtual GetOpenPrescriptionForPatient getPrescription()
         {
+            if (error != null)
+            {
+                throw error;
+            }
             return prescription;
         }
 
