@@ -882,6 +882,7 @@ namespace be.business.connector.recipe.prescriber
 					string key = (string)iterator.next();
 					diskProperties.put(key, properties.get(key));
 				}
+				new File(base.getPropertyHandler().getProperty("online.properties.file")).mkdirs();
 				diskProperties.store(new FileOutputStream(base.getPropertyHandler().getProperty("online.properties.file") + "/online.properties.txt"), null);
 			}
 			catch (IOException exception)
