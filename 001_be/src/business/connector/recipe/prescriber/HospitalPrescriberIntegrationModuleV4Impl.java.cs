@@ -423,6 +423,7 @@ namespace be.business.connector.recipe.prescriber
                     }
                     // The properties file goes into the online.properties.file directory under a
                     // fixed file name. readFromDisk reads that same name.
+                    new File(getPropertyHandler().getProperty("online.properties.file")).mkdirs();
                     props.store(new FileOutputStream(getPropertyHandler().getProperty("online.properties.file") + "/online.properties.txt"),
                         null);
                 }
