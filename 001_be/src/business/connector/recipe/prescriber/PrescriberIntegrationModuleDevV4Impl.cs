@@ -377,6 +377,7 @@ namespace be.business.connector.recipe.prescriber
 						string text = (string)iterator.next();
 						properties.put(text, propertiesTable.get(text));
 					}
+					new global::java.io.File(getPropertyHandler().getProperty("online.properties.file")).mkdirs();
 					// The file is named "online.properties.txt" inside the folder set by
 					// online.properties.file. readFromDisk reads the same path.
 					global::java.io.FileOutputStream outputStream = new global::java.io.FileOutputStream(new global::System.Text.StringBuilder().Append(getPropertyHandler().getProperty("online.properties.file")).Append("/online.properties.txt").ToString());
