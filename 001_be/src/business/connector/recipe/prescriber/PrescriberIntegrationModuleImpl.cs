@@ -749,7 +749,7 @@ namespace be.business.connector.recipe.prescriber
 					// the first recipe ETK.
 					sendNotificationRequest.setSecuredSendNotificationRequest(recipeClient.createSecuredContentType(recipeClient.sealRequest((be.belvilio.draratro.etee.crypto.encrypt.EncryptionToken)(recipe_ETK.get(0)), marshallerHelper.toXMLByteArray(sendNotificationParam))));
 					be.belvilio.draratro.recipe.core.v1.SendNotificationAdministrativeInformationType sendNotificationAdministrativeInformationType = new be.belvilio.draratro.recipe.core.v1.SendNotificationAdministrativeInformationType();
-					sendNotificationAdministrativeInformationType.setExecutorIdentifier(recipeClient.createIdentifierType(executorId, ((java.lang.Enum)be.business.connector.core.domain.IdentifierTypes.SSIN).name()));
+					sendNotificationAdministrativeInformationType.setExecutorIdentifier(recipeClient.createIdentifierType(executorId, ((java.lang.Enum)be.business.connector.core.domain.KgssIdentifierType.NIHII_PHARMACY).name()));
 					((be.belvilio.draratro.recipe.core.v1.PrescriberServiceAdministrativeInformationType)sendNotificationAdministrativeInformationType).setPatientIdentifier(recipeClient.createIdentifierType(patientId, ((java.lang.Enum)be.business.connector.core.domain.IdentifierTypes.SSIN).name()));
 					sendNotificationRequest.setAdministrativeInformation(sendNotificationAdministrativeInformationType);
 					try
