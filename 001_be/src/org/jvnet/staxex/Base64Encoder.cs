@@ -54,14 +54,14 @@ namespace org.jvnet.staxex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int print(byte[] input, int offset, int len, char[] buf, int ptr)
 		{
-			// The loop bound compares the index with len, and each pass consumes up to three
-			// bytes.
-			for (int i = offset; i < len; i += 3)
+			// The loop bound compares the index with offset + len, and each pass consumes up to
+			// three bytes.
+			for (int i = offset; i < offset + len; i += 3)
 			{
 				// The number of bytes left chooses the output: one byte gives two characters and
 				// "==", two bytes give three characters and "=", three or more give four
 				// characters.
-				switch (len - i)
+				switch (offset + len - i)
 				{
 					case 1:
 						// The sbyte cast makes the shift sign-extend, and encode's mask drops
