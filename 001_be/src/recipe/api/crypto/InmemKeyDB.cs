@@ -229,7 +229,7 @@ namespace be.recipe.api.crypto
 				// The key's own owners are expanded with the default processor, so Executor.All
 				// stays "executor:all" and a prescriber gives only "prescriber:<id>".
 				global::java.util.List list = (global::java.util.List)global::java8.util.stream.StreamSupport.stream(this.owners).flatMap(InmemKeyDB.ownerNamesFunction()).collect(global::java8.util.stream.Collectors.toList());
-				// The caller is expanded more widely. Any executor id becomes "executor:all", and
+				// The caller is expanded more widely. Any executor id also yields "executor:all", and
 				// a prescriber also yields its type name. This way a key made for all executors,
 				// or for a prescriber type, matches a specific party.
 				global::java.util.List list2 = (global::java.util.List)InmemKeyDB.ownerNames(requiredOwner, new InmemKeyDB.ProvidedOwnerProcessor()).collect(global::java8.util.stream.Collectors.toList());
@@ -376,8 +376,9 @@ namespace be.recipe.api.crypto
 			})]
 			public override void process(global::be.recipe.api.executor.Executor.ID id)
 			{
-				// The specific executor id is dropped on purpose. Every executor is treated as the
-				// "all" executor, so it matches only keys bound to Executor.All.
+				// The specific executor id is kept, and every executor is also treated as the
+				// "all" executor, so it matches keys bound to its id or to Executor.All.
+				base.process(id);
 				base.process(be.recipe.api.executor.Executor.All.all());
 			}
 
