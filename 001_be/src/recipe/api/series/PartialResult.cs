@@ -372,7 +372,7 @@ namespace be.recipe.api.series
             [LineNumberTable(135)]
             public virtual List list()
             {
-                return (List) target.stream().collect(Collectors.toList());
+                return (List) stream().collect(Collectors.toList());
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
