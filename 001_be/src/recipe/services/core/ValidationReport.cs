@@ -109,7 +109,7 @@ namespace be.recipe.services.core
 		/// </pre>
 		/// </summary>
 		[XmlAccessorType(XmlAccessType.__Enum.FIELD)]
-		[XmlType(name = "", propOrder = new string[] { })]
+		[XmlType(name = "", propOrder = new string[] { "name", "propertyPath", "value", "usecase", "translations" })]
 		public class Violation : Object
 		{
 			// name, propertyPath, usecase and value are required elements; marshalling with any of
