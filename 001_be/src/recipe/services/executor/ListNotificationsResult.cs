@@ -11,7 +11,7 @@ namespace be.recipe.services.executor
     /// <summary>
     /// Unsealed notification list. The order is items first, then the more-results flag.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "ListNotificationsResult", propOrder = new string[] {  "notifications", "hasMoreResults"}), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "ListNotificationsResult", propOrder = new string[] {  "notifications", "hasMoreResults"}), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class ListNotificationsResult : ResponseType
     {
         // A raw java.util.List at runtime; the signature records that its elements are
