@@ -9,7 +9,7 @@ namespace be.recipe.services.prescriber
 	/// <summary>
 	/// Reply envelope; the result travels only as sealed bytes.
 	/// </summary>
-	[XmlAccessorType(XmlAccessType.FIELD)]
+	[XmlAccessorType(XmlAccessType.__Enum.FIELD)]
 	[XmlType(Name = "listPrescriptionsResponse", PropOrder = new string[] { "listPrescriptionsResultSealed" })]
 	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
 	public class ListPrescriptionsResponse : global::java.lang.Object
