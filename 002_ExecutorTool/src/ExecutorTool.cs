@@ -287,9 +287,15 @@ namespace ExecutorTool
 			try
 			{
 				RevokeButton.Enabled = false;
-				// InputBox returns an empty string on Cancel, so the revocation is still sent,
-				// with an empty reason.
-				GetRecipeModule().revokePrescription(GetPrescriptionRID.Text, Microsoft.VisualBasic.Interaction.InputBox("Revoke Reason:"), GetPrescriptionMandateHolderIdTextBox.Text, translateMandateHolderType(GetPrescriptionMandateHolderTypeComboBox.Text));
+				// InputBox returns an empty string on Cancel, so the revocation is aborted
+				// when no reason is given.
+				string revokeReason = Microsoft.VisualBasic.Interaction.InputBox("Revoke Reason:");
+				if (string.IsNullOrEmpty(revokeReason))
+				{
+					RevokeButton.Enabled = true;
+					return;
+				}
+				GetRecipeModule().revokePrescription(GetPrescriptionRID.Text, revokeReason, GetPrescriptionMandateHolderIdTextBox.Text, translateMandateHolderType(GetPrescriptionMandateHolderTypeComboBox.Text));
 				MessageBox.Show("Prescription " + GetPrescriptionRID.Text + " successfully revoked!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				RevokeButton.Enabled = true;
 			}
