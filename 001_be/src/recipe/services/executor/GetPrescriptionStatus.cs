@@ -8,7 +8,7 @@ namespace be.recipe.services.executor
     /// wire, so the sealed parameter is written first, then the program identification, then the
     /// message id; reordering the fields in the class does not change that.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getPrescriptionStatus", propOrder = new string[] {  "getPrescriptionStatusParamSealed", "programIdentification", "mguid"}), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getPrescriptionStatus", propOrder = new string[] {  "getPrescriptionStatusParamSealed", "programIdentification", "mguid"}), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class GetPrescriptionStatus : java.lang.Object
     {
 

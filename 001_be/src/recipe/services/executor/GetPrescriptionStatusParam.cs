@@ -6,7 +6,7 @@ namespace be.recipe.services.executor
     /// Inner parameter that is sealed into GetPrescriptionStatus. It extends ExecutorRequest, so
     /// inherited fields travel with it.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getPrescriptionStatusParam", propOrder = new string[] {  "rid", "symmKey"}), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getPrescriptionStatusParam", propOrder = new string[] {  "rid", "symmKey"}), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class GetPrescriptionStatusParam : ExecutorRequest
     {
         [global::javax.xml.bind.annotation.XmlElementAttribute(required = true)] 

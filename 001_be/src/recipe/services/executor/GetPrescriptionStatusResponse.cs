@@ -7,7 +7,7 @@ namespace be.recipe.services.executor
     /// Reply wrapper; the only element is the sealed result, which has to be unsealed before it can
     /// be read as a GetPrescriptionStatusResult.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getPrescriptionStatusResponse", propOrder = new string[] { "getPrescriptionStatusResultSealed"}), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getPrescriptionStatusResponse", propOrder = new string[] { "getPrescriptionStatusResultSealed"}), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class GetPrescriptionStatusResponse : java.lang.Object
     {
         [global::javax.xml.bind.annotation.XmlElementAttribute(name = "GetPrescriptionStatusResultSealed", required = true)] 

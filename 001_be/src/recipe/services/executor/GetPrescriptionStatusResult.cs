@@ -7,7 +7,7 @@ namespace be.recipe.services.executor
     /// Unsealed status reply. It extends ResponseType, so the shared response fields come along
     /// with the status and executor id.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getPrescriptionStatusResult", propOrder = new string[] {  "prescriptionStatus", "executorId"}), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getPrescriptionStatusResult", propOrder = new string[] {  "prescriptionStatus", "executorId"}), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class GetPrescriptionStatusResult : ResponseType 
     {
 

@@ -8,7 +8,7 @@ namespace be.recipe.services.executor
     /// order as the other sealed requests: the sealed parameter, then the program identification,
     /// then the message id.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getProfile", propOrder = new string[] {  "getProfileParamSealed", "programIdentification", "mguid"}), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getProfile", propOrder = new string[] {  "getProfileParamSealed", "programIdentification", "mguid"}), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class GetProfile : java.lang.Object
     {
 

@@ -6,7 +6,7 @@ namespace be.recipe.services.executor
     /// <summary>
     /// Profile parameter that gets sealed. Unlike the other parameters, it declares no propOrder.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getProfileParam"), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getProfileParam"), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class GetProfileParam : java.lang.Object
     {
 

@@ -7,7 +7,7 @@ namespace be.recipe.services.executor
     /// Reply wrapper for the profile call; its single sealed element has to be unsealed into a
     /// GetProfileResult.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getProfileResponse", propOrder = new string[] { "getProfileResultSealed"}), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getProfileResponse", propOrder = new string[] { "getProfileResultSealed"}), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class GetProfileResponse : java.lang.Object
     {
 

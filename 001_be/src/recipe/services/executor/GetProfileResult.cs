@@ -8,7 +8,7 @@ namespace be.recipe.services.executor
     /// Unsealed profile reply. The propOrder is empty, so no element order is fixed for status and
     /// profile; id is an attribute.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getProfileResult", propOrder = new string[] {  }), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "getProfileResult", propOrder = new string[] {  }), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class GetProfileResult : java.lang.Object
     {
         [global::javax.xml.bind.annotation.XmlElementAttribute(required = true)] 
@@ -58,7 +58,7 @@ namespace be.recipe.services.executor
 
         // The type name is empty, so Profile is an anonymous type nested inside GetProfileResult
         // in the schema.
-        [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = ""), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+        [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = ""), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
 		public class Profile : java.lang.Object {
 
             /// <summary>

@@ -7,7 +7,7 @@ namespace be.recipe.services.executor
     /// Typed identifier: the text content holds the value, and the two attributes describe its
     /// kind.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "ID", propOrder = new string[] {  "value"}), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "ID", propOrder = new string[] {  "value"}), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class ID : java.lang.Object
     {
 

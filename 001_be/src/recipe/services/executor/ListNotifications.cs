@@ -7,7 +7,7 @@ namespace be.recipe.services.executor
     /// Request wrapper for listing notifications. It follows the same sealed-parameter,
     /// program-identification, message-id order as the other requests.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "listNotifications", propOrder = new string[] {  "listNotificationsParamSealed", "programIdentification", "mguid"}), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "listNotifications", propOrder = new string[] {  "listNotificationsParamSealed", "programIdentification", "mguid"}), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class ListNotifications : java.lang.Object
     {
 

@@ -9,7 +9,7 @@ namespace be.recipe.services.executor
     /// One notification entry. The propOrder fixes the element order as sender, then sent date,
     /// then content.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "ListNotificationsItem", propOrder = new string[] {  "sentBy", "sentDate", "content"}), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "ListNotificationsItem", propOrder = new string[] {  "sentBy", "sentDate", "content"}), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class ListNotificationsItem : java.lang.Object
     {
         [global::javax.xml.bind.annotation.XmlElementAttribute(required = true)] 

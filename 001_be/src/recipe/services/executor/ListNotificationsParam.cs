@@ -8,7 +8,7 @@ namespace be.recipe.services.executor
     /// Parameters for listing notifications, which get sealed into ListNotifications. The element
     /// order is read flag, key, then page.
     /// </summary>
-    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "listNotificationsParam", propOrder = new string[] {  "readFlag", "symmKey", "page"}), XmlRootElement(@namespace = "http:/services.recipe.be/executor")] 
+    [XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)] [XmlType(name = "listNotificationsParam", propOrder = new string[] {  "readFlag", "symmKey", "page"}), XmlRootElement(@namespace = "http://services.recipe.be/executor")] 
     public class ListNotificationsParam : ExecutorRequest
     {
 		// A primitive bool, so it is always written, with false when it is not set.

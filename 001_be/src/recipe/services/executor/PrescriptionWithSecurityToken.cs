@@ -11,7 +11,7 @@ namespace be.recipe.services.executor
 	/// Fields are bound directly, so serialization ignores the accessors; propOrder fixes element
 	/// order on the wire and must list every element field by its exact field name.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="", propOrder=(new global::System.String[] { "creationDate", "rid", "feedbackRequested", "encryptionKeyId", "prescriptionSealed", "prescriptionType", "patientId", "prescriberId", "securityToken", "properties" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(name="prescriptionWithSecurityToken", @namespace="http:/services.recipe.be/executor")]
+	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="", propOrder=(new global::System.String[] { "creationDate", "rid", "feedbackRequested", "encryptionKeyId", "prescriptionSealed", "prescriptionType", "patientId", "prescriberId", "securityToken", "properties" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(name="prescriptionWithSecurityToken", @namespace="http://services.recipe.be/executor")]
 	public class PrescriptionWithSecurityToken : global::java.lang.Object
 	{
 		// The calendar travels as an xsd dateTime string, converted by CalendarAdapter in both

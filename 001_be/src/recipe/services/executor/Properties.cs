@@ -10,7 +10,7 @@ namespace be.recipe.services.executor
 	/// <summary>
 	/// The single list field is serialized as repeated "property" elements, in list order.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="properties", propOrder=(new global::System.String[] { "property" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http:/services.recipe.be/executor")]
+	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="properties", propOrder=(new global::System.String[] { "property" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http://services.recipe.be/executor")]
 	public class Properties : global::java.lang.Object
 	{
 		[global::javax.xml.bind.annotation.XmlElementAttribute(required=true), global::IKVM.Attributes.Signature("Ljava/util/List<Lbe/recipe/services/executor/Property;>;")]

@@ -11,7 +11,7 @@ namespace be.recipe.services.executor
 	/// value and valuebase64 are separate optional elements, and nothing here stops both or neither
 	/// from being set.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="property", propOrder=(new global::System.String[] { "key", "value", "valuebase64" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http:/services.recipe.be/executor")]
+	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="property", propOrder=(new global::System.String[] { "key", "value", "valuebase64" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http://services.recipe.be/executor")]
 	public class Property : global::java.lang.Object
 	{
 		[global::javax.xml.bind.annotation.XmlElementAttribute(required=true)]

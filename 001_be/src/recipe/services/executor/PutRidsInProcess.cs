@@ -11,7 +11,7 @@ namespace be.recipe.services.executor
 	/// The sealed bytes travel as an opaque blob that this class never inspects; the element names
 	/// are capitalized through XmlElement, unlike the field names.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="putRidsInProcess", propOrder=(new global::System.String[] { "putRidsInProcessParamSealed", "programIdentification", "mguid" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http:/services.recipe.be/executor")]
+	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="putRidsInProcess", propOrder=(new global::System.String[] { "putRidsInProcessParamSealed", "programIdentification", "mguid" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http://services.recipe.be/executor")]
 	public class PutRidsInProcess : global::java.lang.Object
 	{
 		// Holds the sealed form of a PutRidsInProcessParam; it is set and returned unchanged.

@@ -11,7 +11,7 @@ namespace be.recipe.services.executor
 	/// Inherits from ExecutorRequest, so the base type's fields are serialized as well as rids and
 	/// symmKey.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="putRidsInProcessParam", propOrder=(new global::System.String[] { "rids", "symmKey" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http:/services.recipe.be/executor")]
+	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="putRidsInProcessParam", propOrder=(new global::System.String[] { "rids", "symmKey" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http://services.recipe.be/executor")]
 	public class PutRidsInProcessParam : global::be.recipe.services.executor.ExecutorRequest
 	{
 		[global::javax.xml.bind.annotation.XmlElementAttribute(required=true), global::IKVM.Attributes.Signature("Ljava/util/List<Ljava/lang/String;>;")]

@@ -10,7 +10,7 @@ namespace be.recipe.services.executor
 	/// <summary>
 	/// The list field is named item, so each entry is serialized as an "item" element.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="putRidsInProcessResult", propOrder=(new global::System.String[] { "item" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http:/services.recipe.be/executor")]
+	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="putRidsInProcessResult", propOrder=(new global::System.String[] { "item" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http://services.recipe.be/executor")]
 	public class PutRidsInProcessResult : global::be.recipe.services.core.ResponseType
 	{
 		[global::IKVM.Attributes.Signature("Ljava/util/List<Lbe/recipe/services/executor/PutRidsInProcessResultItem;>;")]

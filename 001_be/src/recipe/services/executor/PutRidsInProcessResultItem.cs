@@ -10,7 +10,7 @@ namespace be.recipe.services.executor
 	/// <summary>
 	/// One entry for each rid submitted in the request, reporting the status that resulted.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="putRidsInProcessResultItem", propOrder=(new global::System.String[] { "rid", "prescriptionStatus", "statusUpdater" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http:/services.recipe.be/executor")]
+	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="putRidsInProcessResultItem", propOrder=(new global::System.String[] { "rid", "prescriptionStatus", "statusUpdater" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http://services.recipe.be/executor")]
 	public class PutRidsInProcessResultItem : global::java.lang.Object
 	{
 		[global::javax.xml.bind.annotation.XmlElementAttribute(required=true)]

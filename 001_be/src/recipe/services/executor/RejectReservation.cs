@@ -12,7 +12,7 @@ namespace be.recipe.services.executor
 	/// effect on the XML.
 	/// </summary>
 	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="RejectReservation", propOrder=(new global::System.String[] { }))
-	, global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http:/services.recipe.be/executor")]
+	, global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http://services.recipe.be/executor")]
 	public class RejectReservation : global::java.lang.Object
 	{
 		protected internal global::System.String message;

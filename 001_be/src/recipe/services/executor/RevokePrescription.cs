@@ -11,7 +11,7 @@ namespace be.recipe.services.executor
 	/// The same envelope shape as PutRidsInProcess: a sealed parameter blob together with program
 	/// identification and mguid.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="revokePrescription", propOrder=(new global::System.String[] { "revokePrescriptionParamSealed", "programIdentification", "mguid" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http:/services.recipe.be/executor")]
+	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="revokePrescription", propOrder=(new global::System.String[] { "revokePrescriptionParamSealed", "programIdentification", "mguid" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http://services.recipe.be/executor")]
 	public class RevokePrescription : global::java.lang.Object
 	{
 		// Holds the sealed form of a RevokePrescriptionParam.

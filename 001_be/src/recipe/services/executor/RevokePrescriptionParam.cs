@@ -11,7 +11,7 @@ namespace be.recipe.services.executor
 	/// Extends ExecutorRequest; rid, reason and symmKey are all required and follow the base type's
 	/// fields on the wire.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="revokePrescriptionParam", propOrder=(new global::System.String[] { "rid", "reason", "symmKey" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http:/services.recipe.be/executor")]
+	[global::javax.xml.bind.annotation.XmlAccessorTypeAttribute(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD), global::javax.xml.bind.annotation.XmlTypeAttribute(name="revokePrescriptionParam", propOrder=(new global::System.String[] { "rid", "reason", "symmKey" })), global::javax.xml.bind.annotation.XmlRootElementAttribute(@namespace="http://services.recipe.be/executor")]
 	public class RevokePrescriptionParam : global::be.recipe.services.executor.ExecutorRequest
 	{
 		[global::javax.xml.bind.annotation.XmlElementAttribute(required=true)]

@@ -16,7 +16,7 @@ namespace be.recipe.services.patient
 	/// </summary>
 	[XmlAccessorType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlAccessorType;", "value", new object[] { (byte)101, "Ljavax/xml/bind/annotation/XmlAccessType, IKVM/OpenJDK/XML/Bind, Version=7/4/5256/0, Culture=neutral, PublicKeyToken=50c22874667aa4db;", "FIELD" } })]
 	[XmlType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlType;", "name", "GetOpenPrescriptionForPatient", "propOrder", new object[] { (byte)91, "contactPreference", "creationDate", "emailAddress", "encryptionKeyId", "expirationDate", "feedbackAllowed", "patientId", "prescriberId", "prescription", "prescriptionStatus", "prescriptionType", "reservedAtNihii", "rid", "telephoneNumber", "vision", "reservationDateTime", "reservationHasUpdates", "reservationStatus", "feedbackToPatient", "visionOtherPrescribers" } })]
-	[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+	[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
 	public class GetOpenPrescriptionForPatient : ResponseType
 	{
 		// The enum is serialised as its string value in the schema.

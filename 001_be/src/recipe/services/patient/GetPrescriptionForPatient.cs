@@ -11,7 +11,7 @@ namespace be.recipe.services.patient
 	/// </summary>
 	[XmlAccessorType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlAccessorType;", "value", new object[] { (byte)101, "Ljavax/xml/bind/annotation/XmlAccessType, IKVM/OpenJDK/XML/Bind, Version=7/4/5256/0, Culture=neutral, PublicKeyToken=50c22874667aa4db;", "FIELD" } })]
 	[XmlType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlType;", "name", "getPrescriptionForPatient", "propOrder", new object[] { (byte)91, "getPrescriptionForPatientParamSealed", "disablePatientInsurabilityCheckParam", "programIdentification", "mguid" } })]
-	[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+	[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
 	public class GetPrescriptionForPatient : java.lang.Object
 	{
 		// The sealed (encrypted) request bytes, sent as element

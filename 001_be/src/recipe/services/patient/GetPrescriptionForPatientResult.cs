@@ -16,7 +16,7 @@ namespace be.recipe.services.patient
 	/// </summary>
 	[XmlAccessorType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlAccessorType;", "value", new object[] { (byte)101, "Ljavax/xml/bind/annotation/XmlAccessType, IKVM/OpenJDK/XML/Bind, Version=7/4/5256/0, Culture=neutral, PublicKeyToken=50c22874667aa4db;", "FIELD" } })]
 	[XmlType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlType;", "name", "getPrescriptionForPatientResult", "propOrder", new object[] { (byte)91, "rid", "creationDate", "prescriberId", "feedbackAllowed", "prescription", "prescriptionType", "encryptionKeyId", "expirationDate", "patientId", "emailAddress", "telephoneNumber", "contactPreference", "reservation", "visionOtherPrescribers" } })]
-	[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+	[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
 	public class GetPrescriptionForPatientResult : ResponseType
 	{
 		protected internal string rid;
@@ -218,7 +218,7 @@ namespace be.recipe.services.patient
 		// An anonymous nested type. All of its values are attributes of the reservation element.
 		[XmlAccessorType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlAccessorType;", "value", new object[] { (byte)101, "Ljavax/xml/bind/annotation/XmlAccessType, IKVM/OpenJDK/XML/Bind, Version=7/4/5256/0, Culture=neutral, PublicKeyToken=50c22874667aa4db;", "FIELD" } })]
 		[XmlType(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlType;", "name", "" })]
-		[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+		[XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
 		public class Reservation : java.lang.Object
 		{
 			// A required attribute. Nothing in this class enforces it.

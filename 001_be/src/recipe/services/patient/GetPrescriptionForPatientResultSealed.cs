@@ -8,7 +8,7 @@ namespace be.recipe.services.patient
 	/// Data holder for one sealed prescription returned to a patient; feedback is allowed unless
 	/// something turns it off.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlRootElementAttribute(new object[]{(byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient"})]
+	[global::javax.xml.bind.annotation.XmlRootElementAttribute(new object[]{(byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient"})]
 	public class GetPrescriptionForPatientResultSealed : global::java.lang.Object
 	{
 		private string rid;

@@ -21,7 +21,7 @@ namespace be.recipe.services.patient
 			"propOrder",
 			new object[] { (byte)91, "patientId" }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class PatientRequest : java.lang.Object
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -63,7 +63,7 @@ namespace be.recipe.services.patient
 			"propOrder",
 			new object[4] { (byte)91, "putVisionParamSealed", "programIdentification", "mguid" }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class PutVision : java.lang.Object
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -132,7 +132,7 @@ namespace be.recipe.services.patient
 			"propOrder",
 			new object[1] { (byte)91 }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class PutVisionParam : java.lang.Object
     {
         // Returns null unless a value has been set or read from XML.
@@ -234,7 +234,7 @@ namespace be.recipe.services.patient
 			"propOrder",
 			new object[] { (byte)91, "putVisionResultSealed" }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class PutVisionResponse : java.lang.Object
     {
         // Holds the sealed result exactly as it was received. Unsealing happens outside this
@@ -271,7 +271,7 @@ namespace be.recipe.services.patient
 			"name",
 			"putVisionResult"
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class PutVisionResult : core.ResponseType
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -295,7 +295,7 @@ namespace be.recipe.services.patient
 			"propOrder",
 			new object[4] { (byte)91, "revokePrescriptionParamSealed", "programIdentification", "mguid" }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class RevokePrescription : java.lang.Object
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -360,7 +360,7 @@ namespace be.recipe.services.patient
 			"propOrder",
 			new object[] { (byte)91, "rid", "reason", "symmKey" }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class RevokePrescriptionParam : core.PartyIdentification
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -421,7 +421,7 @@ namespace be.recipe.services.patient
 			"propOrder",
 			new object[] { (byte)91, "revokePrescriptionResultSealed" }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class RevokePrescriptionResponse : java.lang.Object
     {
         public virtual byte[] getRevokePrescriptionResultSealed()
@@ -455,7 +455,7 @@ namespace be.recipe.services.patient
 			"name",
 			"revokePrescriptionResult"
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class RevokePrescriptionResult : core.ResponseType
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -479,7 +479,7 @@ namespace be.recipe.services.patient
 			"propOrder",
 			new object[4] { (byte)91, "updateReservationParamSealed", "programIdentification", "mguid" }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class UpdateReservation : java.lang.Object
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -541,7 +541,7 @@ namespace be.recipe.services.patient
 			"propOrder",
 			new object[1] { (byte)91 }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class UpdateReservationParam : java.lang.Object
     {
         // Cancel and ContactDetails are both optional, and nothing here requires exactly one of
@@ -618,7 +618,7 @@ namespace be.recipe.services.patient
 			"propOrder",
 			new object[] { (byte)91, "updateReservationResultSealed" }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class UpdateReservationResponse : java.lang.Object
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -655,7 +655,7 @@ namespace be.recipe.services.patient
 			"propOrder",
 			new object[1] { (byte)91 }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/patient" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/patient" })]
     public class UpdateReservationResult : java.lang.Object
     {
         public virtual CancelReservationResult getCancelReservationResult()

@@ -12,7 +12,7 @@ namespace be.recipe.services.prescriber
 	/// </summary>
 	[XmlAccessorType(XmlAccessType.FIELD)]
 	[XmlType(Name = "listFeedbacks", PropOrder = new string[] { "listFeedbacksParamSealed", "securityToken", "programIdentification", "mguid" })]
-	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+	[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 	public class ListFeedbacks : global::java.lang.Object
 	{
 		// Sealed parameter bytes; this class never opens or checks them.

@@ -11,7 +11,7 @@ namespace be.recipe.services.prescriber
 	/// </summary>
 	[XmlAccessorType(XmlAccessType.FIELD)]
 	[XmlType(Name = "listFeedbacksParam", PropOrder = new string[] { "readFlag", "symmKey" })]
-	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+	[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 	public class ListFeedbacksParam : global::java.lang.Object
 	{
 		// A primitive bool, so it is always written and defaults to false when never set.

@@ -11,7 +11,7 @@ namespace be.recipe.services.prescriber
 	/// </summary>
 	[XmlAccessorType(XmlAccessType.FIELD)]
 	[XmlType(Name = "listFeedbacksResponse", PropOrder = new string[] { "listFeedbacksResultSealed" })]
-	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+	[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 	public class ListFeedbacksResponse : global::java.lang.Object
 	{
 		// Required, so a null value breaks the schema rule on marshalling.

@@ -14,7 +14,7 @@ namespace be.recipe.services.prescriber
 	/// </summary>
 	[XmlAccessorType(XmlAccessType.FIELD)]
 	[XmlType(Name = "listFeedbacksResult", PropOrder = new string[] { "feedbacks" })]
-	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+	[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 	public class ListFeedbacksResult : ResponseType
 	{
 		[Signature("Ljava/util/List<Lbe/recipe/services/prescriber/ListFeedbackItem;>;")]

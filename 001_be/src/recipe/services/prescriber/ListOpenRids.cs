@@ -12,7 +12,7 @@ namespace be.recipe.services.prescriber
 	/// </summary>
 	[XmlAccessorType(XmlAccessType.FIELD)]
 	[XmlType(Name = "listOpenRids", PropOrder = new string[] { "listOpenRidsParamSealed", "securityToken", "programIdentification", "mguid" })]
-	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+	[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 	public class ListOpenRids : global::java.lang.Object
 	{
 		// Sealed parameter bytes, required and passed through unchanged.

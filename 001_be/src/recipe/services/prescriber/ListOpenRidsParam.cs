@@ -12,7 +12,7 @@ namespace be.recipe.services.prescriber
 	/// </summary>
 	[XmlAccessorType(XmlAccessType.FIELD)]
 	[XmlType(Name = "listOpenRidsParam", PropOrder = new string[] { "patientId", "symmKey", "page", "session" })]
-	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+	[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 	public class ListOpenRidsParam : global::java.lang.Object
 	{
 		// Required patient; the query has no meaning without it.

@@ -11,7 +11,7 @@ namespace be.recipe.services.prescriber
 	/// </summary>
 	[XmlAccessorType(XmlAccessType.FIELD)]
 	[XmlType(Name = "listOpenRidsResponse", PropOrder = new string[] { "listOpenRidsResultSealed" })]
-	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+	[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 	public class ListOpenRidsResponse : global::java.lang.Object
 	{
 		// Required sealed result bytes.

@@ -15,7 +15,7 @@ namespace be.recipe.services.prescriber
 	/// </summary>
 	[XmlAccessorType(XmlAccessType.FIELD)]
 	[XmlType(Name = "listOpenRidsResult", PropOrder = new string[] { "prescriptions", "hasMoreResults", "session" })]
-	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+	[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 	public class ListOpenRidsResult : ResponseType
 	{
 		[Signature("Ljava/util/List<Ljava/lang/String;>;")]

@@ -11,7 +11,7 @@ namespace be.recipe.services.prescriber
 	/// </summary>
 	[XmlAccessorType(XmlAccessType.FIELD)]
 	[XmlType(Name = "listPrescriptions", PropOrder = new string[] { "listPrescriptionsParamSealed", "securityToken", "programIdentification", "mguid" })]
-	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+	[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 	public class ListPrescriptions : global::java.lang.Object
 	{
 		// Required sealed parameter bytes, not inspected here.

@@ -18,7 +18,7 @@ namespace be.recipe.services.prescriber
 	/// </summary>
 	[XmlAccessorType(XmlAccessType.FIELD)]
 	[XmlType(Name = "listPrescriptionsParam", PropOrder = new string[] { "symmKey", "patientId", "status", "between", "expiringBetween", "prescriberId", "page", "sortOptions" })]
-	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+	[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 	public class ListPrescriptionsParam : global::java.lang.Object
 	{
 		[XmlElement(Required = true)]
@@ -132,7 +132,7 @@ namespace be.recipe.services.prescriber
 		// An anonymous schema type (empty name) wrapping the list of accepted statuses.
 		[XmlAccessorType(XmlAccessType.FIELD)]
 		[XmlType(Name = "", PropOrder = new string[] { "status" })]
-		[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+		[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 		public class Status : global::java.lang.Object
 		{
 			// Required in the schema, so a Status wrapper that is sent should hold at least one

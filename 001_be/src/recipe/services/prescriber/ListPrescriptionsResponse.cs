@@ -11,7 +11,7 @@ namespace be.recipe.services.prescriber
 	/// </summary>
 	[XmlAccessorType(XmlAccessType.__Enum.FIELD)]
 	[XmlType(Name = "listPrescriptionsResponse", PropOrder = new string[] { "listPrescriptionsResultSealed" })]
-	[XmlRootElement(Namespace = "http:/services.recipe.be/prescriber")]
+	[XmlRootElement(Namespace = "http://services.recipe.be/prescriber")]
 	public class ListPrescriptionsResponse : global::java.lang.Object
 	{
 		// Required sealed result bytes, passed through unchanged.

@@ -10,7 +10,7 @@ namespace be.recipe.services.prescriber {
     /// </summary>
     [XmlAccessorType(XmlAccessType.__Enum.FIELD)]
     [XmlType(name = "listPrescriptionsResult", propOrder = new string[] { "partial" })]
-    [XmlRootElement(@namespace = "http:/services.recipe.be/prescriber")]
+    [XmlRootElement(@namespace = "http://services.recipe.be/prescriber")]
     public class ListPrescriptionsResult : be.recipe.services.core.ResponseType {
         // Null until set; callers must check getPartial() before reading prescriptions.
         protected internal ListPrescriptionsResult.Partial partial;
@@ -30,7 +30,7 @@ namespace be.recipe.services.prescriber {
         // PartialResult.
         [XmlAccessorType(XmlAccessType.__Enum.FIELD)]
         [XmlType(name = "", propOrder = new string[] { "prescription" })]
-        [XmlRootElement(@namespace = "http:/services.recipe.be/prescriber")]
+        [XmlRootElement(@namespace = "http://services.recipe.be/prescriber")]
         public class Partial : be.recipe.services.core.PartialResult {
             // Created lazily by getPrescription(), so an instance that was never read or filled
             // has no prescription elements.
@@ -71,7 +71,7 @@ namespace be.recipe.services.prescriber {
             // element, everything else is an attribute.
             [XmlAccessorType(XmlAccessType.__Enum.FIELD)]
             [XmlType(name = "", propOrder = new string[] { })]
-            [XmlRootElement(@namespace = "http:/services.recipe.be/prescriber")]
+            [XmlRootElement(@namespace = "http://services.recipe.be/prescriber")]
             public class Prescription : java.lang.Object {
                 [XmlElement(required = true)]
                 protected internal be.recipe.services.core.PrescriberForSearchResult prescriber;

@@ -10,7 +10,7 @@ namespace be.recipe.services.prescriber {
     /// </summary>
     [XmlAccessorType(XmlAccessType.__Enum.FIELD)]
     [XmlType(name = "listRidsHistory", propOrder = new string[] { "listRidsHistoryParamSealed", "securityToken", "programIdentification", "mguid" })]
-    [XmlRootElement(@namespace = "http:/services.recipe.be/prescriber")]
+    [XmlRootElement(@namespace = "http://services.recipe.be/prescriber")]
     public class ListRidsHistory : java.lang.Object {
         [XmlElement(name = "ListRidsHistoryParamSealed", required = true)]
         protected internal byte[] listRidsHistoryParamSealed;
@@ -62,7 +62,7 @@ namespace be.recipe.services.prescriber {
     /// </summary>
     [XmlAccessorType(XmlAccessType.__Enum.FIELD)]
     [XmlType(name = "listRidsHistoryParam", propOrder = new string[] { "symmKey", "activeResults", "page", "session" })]
-    [XmlRootElement(@namespace = "http:/services.recipe.be/prescriber")]
+    [XmlRootElement(@namespace = "http://services.recipe.be/prescriber")]
     public class ListRidsHistoryParam : be.recipe.services.core.PartyIdentification {
         // The only required field here; the response is sealed with it.
         [XmlElement(required = true)]
@@ -119,7 +119,7 @@ namespace be.recipe.services.prescriber {
     /// </summary>
     [XmlAccessorType(XmlAccessType.__Enum.FIELD)]
     [XmlType(name = "listRidsHistoryResponse", propOrder = new string[] { "listRidsHistoryResultSealed" })]
-    [XmlRootElement(@namespace = "http:/services.recipe.be/prescriber")]
+    [XmlRootElement(@namespace = "http://services.recipe.be/prescriber")]
     public class ListRidsHistoryResponse : java.lang.Object {
         [XmlElement(name = "ListRidsHistoryResultSealed", required = true)]
         protected internal byte[] listRidsHistoryResultSealed;

@@ -9,7 +9,7 @@ namespace be.recipe.services.prescriber
     [global::javax.xml.bind.annotation.XmlAccessorType(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
     [global::javax.xml.bind.annotation.XmlType(name = "PrescriberRequest", propOrder=new string[] {
     "prescriberId"})]
-    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http:/services.recipe.be/prescriber")]
+    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http://services.recipe.be/prescriber")]
     public class PrescriberRequest : global::java.lang.Object
     {
         // Marked required, so the schema expects this element even though the setter accepts null.

@@ -12,7 +12,7 @@ namespace be.recipe.services.prescriber
     "securityToken", 
     "programIdentification", 
     "mguid"})]
-    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http:/services.recipe.be/prescriber")]
+    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http://services.recipe.be/prescriber")]
     public class PutVision : global::java.lang.Object
     {
         // Holds the sealed and encrypted PutVisionParam bytes. JAXB writes a byte array as base64

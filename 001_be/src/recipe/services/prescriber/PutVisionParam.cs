@@ -8,7 +8,7 @@ namespace be.recipe.services.prescriber
     /// </summary>
     [global::javax.xml.bind.annotation.XmlAccessorType(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
     [global::javax.xml.bind.annotation.XmlType(name = "putVisionParam", propOrder = new string[] { })]
-    [global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/prescriber")]
+    [global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/prescriber")]
     public class PutVisionParam : global::java.lang.Object
     {
         // The symmetric key that is sent alongside the parameters. Each of the Param classes here

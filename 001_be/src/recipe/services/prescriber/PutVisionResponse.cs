@@ -9,7 +9,7 @@ namespace be.recipe.services.prescriber
     [global::javax.xml.bind.annotation.XmlAccessorType(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
     [global::javax.xml.bind.annotation.XmlType(name = "putVisionResponse", propOrder=new string[] {
     "putVisionResultSealed"})]
-    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http:/services.recipe.be/prescriber")]
+    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http://services.recipe.be/prescriber")]
     public class PutVisionResponse : global::java.lang.Object
     {
         // Sealed result bytes, sent base64-encoded on the wire.

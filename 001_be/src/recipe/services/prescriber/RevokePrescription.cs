@@ -12,7 +12,7 @@ namespace be.recipe.services.prescriber
     "securityToken", 
     "programIdentification", 
     "mguid"})]
-    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http:/services.recipe.be/prescriber")]
+    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http://services.recipe.be/prescriber")]
     public class RevokePrescription : global::java.lang.Object
     {
         // Sealed RevokePrescriptionParam bytes. The existing comment says base64string because

@@ -11,7 +11,7 @@ namespace be.recipe.services.prescriber
     "rid",
     "reason",
     "symmKey"})]
-    [global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/prescriber")]
+    [global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/prescriber")]
     public class RevokePrescriptionParam : be.recipe.services.core.PartyIdentification
     {
         // Each of the three fields is required by the schema, but none of the setters checks for

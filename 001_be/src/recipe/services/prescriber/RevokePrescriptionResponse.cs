@@ -8,7 +8,7 @@ namespace be.recipe.services.prescriber
     [global::javax.xml.bind.annotation.XmlAccessorType(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
     [global::javax.xml.bind.annotation.XmlType(name = "revokePrescriptionResponse", propOrder=new string[] {
     "revokePrescriptionResultSealed"})]
-    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http:/services.recipe.be/prescriber")]
+    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http://services.recipe.be/prescriber")]
     public class RevokePrescriptionResponse : global::java.lang.Object
     {
         // Sealed result bytes, base64 on the wire.

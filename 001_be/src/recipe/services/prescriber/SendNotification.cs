@@ -12,7 +12,7 @@ namespace be.recipe.services.prescriber
     "securityToken", 
     "programIdentification", 
     "mguid"})]
-    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http:/services.recipe.be/prescriber")]
+    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http://services.recipe.be/prescriber")]
     public class SendNotification : global::java.lang.Object
     {
         // Sealed SendNotificationParam bytes, written as base64 by JAXB.

@@ -11,7 +11,7 @@ namespace be.recipe.services.prescriber
     "securityToken", 
     "programIdentification", 
     "mguid"})]
-    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http:/services.recipe.be/prescriber")]
+    [global::javax.xml.bind.annotation.XmlRootElement(@namespace="http://services.recipe.be/prescriber")]
     public class UpdateFeedbackFlag : global::java.lang.Object
     {
         // Sealed UpdateFeedbackFlagParam bytes, written as base64 by JAXB.

@@ -7,7 +7,7 @@ namespace be.recipe.services.prescriber
     /// </summary>
     [global::javax.xml.bind.annotation.XmlAccessorType(global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
     [global::javax.xml.bind.annotation.XmlType(name = "updateFeedbackFlagParam", propOrder = new string[] { })]
-    [global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/prescriber")]
+    [global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/prescriber")]
     public class UpdateFeedbackFlagParam : global::java.lang.Object
     {
         [global::javax.xml.bind.annotation.XmlElement(required = true)]

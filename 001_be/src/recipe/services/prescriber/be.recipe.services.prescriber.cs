@@ -19,7 +19,7 @@ namespace be.recipe.services.prescriber
 			"propOrder",
 			new object[10] { (byte)91, "createPrescriptionParamSealed", "securityToken", "prescriptionType", "documentId", "keyId", "programIdentification", "prescriptionVersion", "referenceSourceVersion", "mguid" }
     })]
-    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http:/services.recipe.be/prescriber" })]
+    [XmlRootElement(new object[] { (byte)64, "Ljavax/xml/bind/annotation/XmlRootElement;", "namespace", "http://services.recipe.be/prescriber" })]
     public class CreatePrescription : java.lang.Object
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ namespace be.recipe.services.prescriber {
     /// </summary>
     [XmlAccessorType(XmlAccessType.__Enum.FIELD)]
     [XmlType(name = "listRidsHistoryResult", propOrder = new string[] { "items", "hasMoreResults", "session" })]
-    [XmlRootElement(@namespace = "http:/services.recipe.be/prescriber")]
+    [XmlRootElement(@namespace = "http://services.recipe.be/prescriber")]
     public class ListRidsHistoryResult : be.recipe.services.core.ResponseType {
         // Lazily created by getItems() and never null to callers; an empty page serializes with no
         // item elements.
@@ -56,7 +56,7 @@ namespace be.recipe.services.prescriber {
     /// </summary>
     [XmlAccessorType(XmlAccessType.__Enum.FIELD)]
     [XmlType(name = "listRidsHistoryResultItem", propOrder = new string[] { "rid", "prescriptionStatus" })]
-    [XmlRootElement(@namespace = "http:/services.recipe.be/prescriber")]
+    [XmlRootElement(@namespace = "http://services.recipe.be/prescriber")]
     public class ListRidsHistoryResultItem : java.lang.Object {
         protected internal string rid;
         

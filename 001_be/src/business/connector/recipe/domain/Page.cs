@@ -8,7 +8,7 @@ using javax.xml.bind.annotation;
 namespace be.business.connector.recipe.domain
 {
 	[System.Serializable]
-	[XmlRootElement(@namespace = "http:/services.recipe.be/paging")]
+	[XmlRootElement(@namespace = "http://services.recipe.be/paging")]
 	[XmlAccessorType(XmlAccessType.__Enum.FIELD)]
 	[XmlType(name = "Page")]
 	[Implements(new string[] { "java.io.Serializable" })]

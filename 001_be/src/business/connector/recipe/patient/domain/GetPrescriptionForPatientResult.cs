@@ -5,7 +5,7 @@ namespace be.business.connector.recipe.patient.domain {
     /// The namespace string is bound as written; XML using any other namespace text will not match
     /// this root element.
     /// </summary>
-    [javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+    [javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
     [javax.xml.bind.annotation.XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
     [javax.xml.bind.annotation.XmlType(name = "GetPrescriptionForPatientResult")]
     public class GetPrescriptionForPatientResult : be.recipe.services.core.ResponseType {

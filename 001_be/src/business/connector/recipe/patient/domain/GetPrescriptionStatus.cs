@@ -5,7 +5,7 @@ namespace be.business.connector.recipe.patient.domain {
     /// Same namespace string as the other patient domain types; they must stay identical to bind
     /// together.
     /// </summary>
-    [javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+    [javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
     [javax.xml.bind.annotation.XmlAccessorType(javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
     [javax.xml.bind.annotation.XmlType(name = "GetPrescriptionStatus")]
     public class GetPrescriptionStatus : java.lang.Object {

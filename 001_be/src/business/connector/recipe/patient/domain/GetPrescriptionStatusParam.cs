@@ -5,7 +5,7 @@ namespace be.business.connector.recipe.patient.domain {
     /// There is no field access setting here, unlike the sibling types, so binding works through
     /// the getters and setters.
     /// </summary>
-    [javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+    [javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
     public class GetPrescriptionStatusParam : java.lang.Object {
         /// <summary>
         /// Raw encoded symmetric key that goes inside the sealed request; it is kept as given,

@@ -15,7 +15,7 @@ namespace be.business.connector.recipe.patient.domain
 	/// Request parameters for a paged prescription-history lookup. Fields are bound directly by
 	/// JAXB, so renaming a field changes the XML element name.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
 	[global::javax.xml.bind.annotation.XmlAccessorType(value = global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
 	[global::javax.xml.bind.annotation.XmlType(name = "ListPrescriptionHistoryParam")]
 	public class ListPrescriptionHistoryParam : global::java.lang.Object

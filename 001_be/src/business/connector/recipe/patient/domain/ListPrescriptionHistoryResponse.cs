@@ -19,7 +19,7 @@ namespace be.business.connector.recipe.patient.domain
 	/// list is never exposed at this level.
 	/// </summary>
 	[global::System.Serializable]
-	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
 	[global::javax.xml.bind.annotation.XmlAccessorType(value = global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
 	[global::javax.xml.bind.annotation.XmlType(name = "ListPrescriptionHistoryResponse")]
 	[Implements(new string[] { "java.io.Serializable" })]

@@ -17,7 +17,7 @@ namespace be.business.connector.recipe.patient.domain
 	/// Opened history result that inherits the shared response status from ResponseType and adds
 	/// the list of history items.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
 	[global::javax.xml.bind.annotation.XmlAccessorType(value = global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
 	[global::javax.xml.bind.annotation.XmlType(name = "ListPrescriptionHistoryResult")]
 	public class ListPrescriptionHistoryResult : global::be.recipe.services.core.ResponseType

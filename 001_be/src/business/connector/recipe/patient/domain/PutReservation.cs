@@ -12,7 +12,7 @@ namespace be.business.connector.recipe.patient.domain
 	/// <summary>
 	/// Outer request for a reservation, carrying only the sealed form of PutReservationParam.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
 	[global::javax.xml.bind.annotation.XmlAccessorType(value = global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
 	[global::javax.xml.bind.annotation.XmlType(name = "PutReservation")]
 	public class PutReservation : global::java.lang.Object

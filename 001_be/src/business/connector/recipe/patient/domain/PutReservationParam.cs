@@ -13,7 +13,7 @@ namespace be.business.connector.recipe.patient.domain
 	/// Reservation parameters sealed into PutReservation. The rid and executorId values have no
 	/// setters, so they are fixed at construction.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
 	[global::javax.xml.bind.annotation.XmlAccessorType(value = global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
 	[global::javax.xml.bind.annotation.XmlType(name = "PutReservationParam")]
 	public class PutReservationParam : global::java.lang.Object

@@ -12,7 +12,7 @@ namespace be.business.connector.recipe.patient.domain
 	/// <summary>
 	/// Reservation response holding only the sealed result bytes.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
 	[global::javax.xml.bind.annotation.XmlAccessorType(value = global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
 	[global::javax.xml.bind.annotation.XmlType(name = "PutReservationResponse")]
 	public class PutReservationResponse : global::java.lang.Object

@@ -12,7 +12,7 @@ namespace be.business.connector.recipe.patient.domain
 	/// <summary>
 	/// Outer request for adding a patient note, carrying only the sealed form of PutVisionParam.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
 	[global::javax.xml.bind.annotation.XmlAccessorType(value = global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
 	[global::javax.xml.bind.annotation.XmlType(name = "PutVision")]
 	public class PutVision : global::java.lang.Object

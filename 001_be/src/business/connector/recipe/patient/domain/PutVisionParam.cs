@@ -13,7 +13,7 @@ namespace be.business.connector.recipe.patient.domain
 	/// Parameters sealed into PutVision: the prescription id, the note text and the symmetric key.
 	/// All are optional at this level, since no validation is declared.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
 	[global::javax.xml.bind.annotation.XmlAccessorType(value = global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
 	[global::javax.xml.bind.annotation.XmlType(name = "PutVisionParam")]
 	public class PutVisionParam : global::java.lang.Object

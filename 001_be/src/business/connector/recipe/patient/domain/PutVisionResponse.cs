@@ -17,7 +17,7 @@ namespace be.business.connector.recipe.patient.domain
 	/// Note response carrying only sealed result bytes; it is serializable for both Java and .NET.
 	/// </summary>
 	[global::System.Serializable]
-	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
 	[global::javax.xml.bind.annotation.XmlAccessorType(value = global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
 	[global::javax.xml.bind.annotation.XmlType(name = "PutVisionResponse")]
 	[Implements(new string[] { "java.io.Serializable" })]

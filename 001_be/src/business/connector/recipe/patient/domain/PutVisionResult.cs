@@ -14,7 +14,7 @@ namespace be.business.connector.recipe.patient.domain
 	/// <summary>
 	/// Opened note result that keeps its own status field in place of the inherited one.
 	/// </summary>
-	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http:/services.recipe.be/patient")]
+	[global::javax.xml.bind.annotation.XmlRootElement(@namespace = "http://services.recipe.be/patient")]
 	[global::javax.xml.bind.annotation.XmlAccessorType(value = global::javax.xml.bind.annotation.XmlAccessType.__Enum.FIELD)]
 	[global::javax.xml.bind.annotation.XmlType(name = "PutVisionResult")]
 	public class PutVisionResult : global::be.recipe.services.core.ResponseType
