@@ -351,6 +351,7 @@ namespace be.business.connector.recipe.prescriber
                         string key = (string)enumKeys.next();
                         properties.put(key, propertiesToStore.get(key));
                     }
+                    new File(getPropertyHandler().getProperty("online.properties.file")).mkdirs();
                     java.io.FileOutputStream output = new java.io.FileOutputStream(getPropertyHandler().getProperty("online.properties.file") + "/online.properties.txt");
                     try
                     {
