@@ -87,7 +87,7 @@ namespace be.recipe.api
 
         // Static-initialiser trigger that Recipe.cipheringPrescriptionService calls before building
         // the chain; the static state (the shared pool) is set up by the type initialiser itself.
-        public static void azl()
+        public static void ensureInitialized()
         {
         }
 

@@ -35,7 +35,7 @@ namespace be.recipe.api
 		{
 			// Called before the chain is built, so whatever it sets up is in place before the
 			// prefetching service exists.
-			PrefetchingPrescriptionService.azl();
+			PrefetchingPrescriptionService.ensureInitialized();
 			// Decorators wrap from the inside out: archiving sits on the raw service, ciphering on
 			// archiving, prefetching outermost. Reordering changes whether archived or prefetched
 			// content is plain or encrypted. Each layer receives its own content factory.

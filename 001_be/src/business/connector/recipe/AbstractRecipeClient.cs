@@ -320,7 +320,7 @@ namespace be.business.connector.recipe
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void refresh(PropertyHandler properties)
 		{
-			be.business.connector.core.utils.EncryptionUtils.amz();
+			be.business.connector.core.utils.EncryptionUtils.ensureInitialized();
 			EncryptionUtils encryptionUtils = new EncryptionUtils(PropertyHandler.getInstance());
 			address = properties.getProperty(addressKeyValue);
 			etkHelper = new ETKHelper(properties, encryptionUtils);

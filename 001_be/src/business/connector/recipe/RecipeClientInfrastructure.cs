@@ -24,7 +24,7 @@ namespace be.business.connector.recipe
             draratroKeyRegistry = new be.business.connector.common.draratro.DraratroKeyRegistry();
             draratroCipher = new be.business.connector.common.draratro.DraratroCipher();
 		    this.recipePrescriberClient = new be.business.connector.recipe.prescriber.RecipePrescriberClient (this.draratroKeyRegistry, this.draratroCipher, traceId (deps));
-            be.business.connector.recipe.executor.RecipeExecutorClient.apj();
+            be.business.connector.recipe.executor.RecipeExecutorClient.ensureInitialized();
 
             this.recipeExecutorClient = new be.business.connector.recipe.executor.RecipeExecutorClient (this.draratroKeyRegistry, this.draratroCipher, traceId (deps));
             this.recipePatientClient = new be.business.connector.recipe.patient.RecipePatientClient (this.draratroKeyRegistry, this.draratroCipher, traceId (deps));

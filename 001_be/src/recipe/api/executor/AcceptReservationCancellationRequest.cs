@@ -17,7 +17,7 @@ namespace be.recipe.api.executor
 			(byte)64,
 			"Ljavax/validation/constraints/NotNull;"
 		})]
-		public Prescription.RID axo;
+		public Prescription.RID prescriptionRid;
 
 		/// <summary>
 		/// Private fluent setter returning this so the factory can build and fill the request in
@@ -25,7 +25,7 @@ namespace be.recipe.api.executor
 		/// </summary>
 		private AcceptReservationCancellationRequest rid(Prescription.RID rid)
 		{
-			this.axo = rid;
+			this.prescriptionRid = rid;
 			return this;
 		}
 

@@ -57,7 +57,7 @@ namespace be.recipe.api.prescription
 			// its own target mock, service and latch.
 			target = (PrescriptionService.Ciphering.Simplified) mock(ClassLiteral<PrescriptionService.Ciphering.Simplified>.Value);
 			PrefetchingPrescriptionServiceTest prefetchingPrescriptionServiceTest2 = this;
-			be.recipe.api.prescription.PrefetchingPrescriptionService.azl();
+			be.recipe.api.prescription.PrefetchingPrescriptionService.ensureInitialized();
 			prefetchingPrescriptionServiceTest2.service = new PrefetchingPrescriptionService(target);
 			// A count of one means a single countDown call releases every thread waiting on this
 			// latch.

@@ -38,7 +38,7 @@ namespace be.business.connector.core.utils
 		/// <summary>
 		/// Empty trigger of the class initialisation.
 		/// </summary>
-		public static void amz()
+		public static void ensureInitialized()
 		{
 		}
 

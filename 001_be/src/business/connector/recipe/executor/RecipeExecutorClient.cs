@@ -40,7 +40,7 @@ namespace be.business.connector.recipe.executor
 {
     public class RecipeExecutorClient : AbstractRecipeClient, PrescriptionService.Simplified, PrescriptionService, GetPrescription.Command, GetPrescriptionAndPutInProcess.Command, ListPrescriptions.Command, UpdateProfile.Command, GetProfile.Command, ArchivePrescription.Command, GetPrescriptionStatus.Command, be.recipe.api.reservation.executor.ReservationService.Simplified, be.recipe.api.reservation.executor.ReservationService, ListReservations, be.recipe.api.executor.AcceptReservation.Command, be.recipe.api.executor.RejectReservation.Command, AcceptReservationCancellationRequest.Command, be.recipe.api.executor.FulfillReservation.Command, MandateService.Simplified, MandateService, ListMandatesByMandateHolder.Command
     {
-        public static void apj()
+        public static void ensureInitialized()
         {
         }
 
@@ -674,7 +674,7 @@ namespace be.business.connector.recipe.executor
 
         public virtual void update(AcceptReservationCancellationRequest request)
         {
-            UpdateReservationParam updateReservationParam = updateReservationParams(request.axo);
+            UpdateReservationParam updateReservationParam = updateReservationParams(request.prescriptionRid);
             updateReservationParam.setAcceptCancellationRequest(toJAXB(request));
             fromJAXB(update(updateReservationParam, global::ikvm.@internal.ClassLiteral<AcceptReservationCancellationRequest>.Value).getAcceptReservationCancellationResult(), (object)request);
         }

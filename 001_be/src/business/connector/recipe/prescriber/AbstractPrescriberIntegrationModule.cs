@@ -44,7 +44,7 @@ namespace be.business.connector.recipe.prescriber
 		protected internal be.recipe.api.PrescriptionContent.Factory prescriptionContentFactory;
 		public readonly be.recipe.api.prescriber.PrescriptionService.Ciphering.Simplified target;
 
-		public static void asd()
+		public static void ensureInitialized()
 		{
 		}
 

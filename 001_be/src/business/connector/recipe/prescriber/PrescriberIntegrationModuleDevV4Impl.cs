@@ -568,7 +568,7 @@ namespace be.business.connector.recipe.prescriber
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 70, 104, 134, 122 })]
 		public PrescriberIntegrationModuleDevV4Impl()
 		{
-			be.business.connector.recipe.utils.PrescriberEncryptionUtils.auw();
+			be.business.connector.recipe.utils.PrescriberEncryptionUtils.ensureInitialized();
 			// The encryption helper is given the same keyCache that prepareCreatePrescription
 			// fills in.
 			encryptionUtils = new be.business.connector.recipe.utils.PrescriberEncryptionUtils(be.business.connector.core.utils.PropertyHandler.getInstance(), be.business.connector.core.utils.EncryptionUtils.getInstance(), keyCache);
@@ -1058,7 +1058,7 @@ namespace be.business.connector.recipe.prescriber
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 114, 69, 101, 42 })]
 		static PrescriberIntegrationModuleDevV4Impl()
 		{
-			AbstractPrescriberIntegrationModule.asd();
+			AbstractPrescriberIntegrationModule.ensureInitialized();
 			PrescriberIntegrationModuleDevV4Impl.LOG = global::org.slf4j.LoggerFactory.getLogger(global::ikvm.@internal.ClassLiteral<be.business.connector.recipe.prescriber.PrescriberIntegrationModuleDevV4Impl>.Value);
 		}
 		

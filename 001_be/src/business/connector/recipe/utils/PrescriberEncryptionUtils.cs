@@ -30,7 +30,7 @@ namespace be.business.connector.recipe.utils
 	[Signature("Ljava/lang/Object;")]
 	public class PrescriberEncryptionUtils : Object
 	{
-		public static void auw()
+		public static void ensureInitialized()
 		{
 		}
 
