@@ -90,6 +90,8 @@ namespace Tests
             Assert.Equal(StandInEnv.PharmacistSsin, properties.getProperty("user.inss"));
             Assert.Equal(config + "/keys", properties.getProperty("sessionmanager.keystore.dir"));
             Assert.Equal("http://127.0.0.1:8099/recipe/executor/v4", properties.getProperty("endpoint.executor.v4"));
+            var e = Assert.Throws<IntegrationModuleException>(() => ApplicationConfig.getInstance().initialize(Path.Combine(config, "missing.properties"), Path.Combine(config, "validation.properties")));
+            Assert.Equal(I18nHelper.getLabel("error.propertyfile"), e.getMessage());
         }
 
         [Fact]

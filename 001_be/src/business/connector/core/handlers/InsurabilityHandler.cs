@@ -22,9 +22,9 @@ namespace be.business.connector.core.handlers
 {
 	/// <summary>
 	/// Captures the insurability part of inbound responses. The captured text and message ID are
-	/// static, so they are shared by every instance and thread. Each newer matching response
-	/// overwrites the previous one, and the values stay until replaced or reset through the
-	/// setters.
+	/// static and kept per thread, so a call reads only what its own response carried. Each newer
+	/// matching response on the thread overwrites the previous one, and the values stay until
+	/// replaced or reset through the setters.
 	/// </summary>
 	[Signature("Ljava/lang/Object;Ljavax/xml/ws/handler/soap/SOAPHandler<Ljavax/xml/ws/handler/soap/SOAPMessageContext;>;")]
 	[Implements(new string[] { "javax.xml.ws.handler.soap.SOAPHandler" })]
@@ -34,8 +34,10 @@ namespace be.business.connector.core.handlers
 		[Modifiers(Modifiers.Private | Modifiers.Static)]
 		private static Logger LOG;
 
+		[ThreadStatic]
 		private static string insurability;
 
+		[ThreadStatic]
 		private static string messageId;
 
 		[LineNumberTable(new byte[]

@@ -219,13 +219,13 @@ namespace be.business.connector.core.utils
             finally
             {
                 // This closes every stream, including those passed by the caller, whether loading
-                // succeeded or not. A null element causes an exception to propagate out of
-                // finally, which replaces any earlier exception.
+                // succeeded or not. A null element (a file that could not be opened) is skipped, so
+                // the IntegrationModuleException above is what the caller sees.
                 foreach (InputStream inputStream in inputStreams)
                 {
                     try
                     {
-                        inputStream.close();
+                        if (inputStream != null) inputStream.close();
                     }
                     catch (IOException ioe)
                     {
@@ -285,10 +285,9 @@ namespace be.business.connector.core.utils
 
 
         /// <summary>
-        /// Passes two null streams, so the load loop fails on the first one and this constructor
-        /// always ends in an IntegrationModuleException.
+        /// Loads only the built-in defaults; with no config file, %CONF% stands for the working folder.
         /// </summary>
-        public PropertyHandler() : this((string) null, new InputStream[] {null, null})
+        public PropertyHandler() : this(".", new InputStream[0])
         {
         }
 

@@ -11,8 +11,7 @@ namespace be.cyrevia.gfddpp.common.utils
 		private JaxContextCentralizer()
 		{
 			// DTD and external entity support are switched off, so documents read through this
-			// factory cannot pull in external content. This covers only the non-root-element path
-			// in toObject.
+			// factory cannot pull in external content. Both paths in toObject read through it.
 			xmlInputFactory = global::javax.xml.stream.XMLInputFactory.newInstance();
 			xmlInputFactory.setProperty(global::javax.xml.stream.XMLInputFactory.SUPPORT_DTD, global::java.lang.Boolean.FALSE);
 			xmlInputFactory.setProperty(global::javax.xml.stream.XMLInputFactory.IS_SUPPORTING_EXTERNAL_ENTITIES, global::java.lang.Boolean.FALSE);
@@ -26,10 +25,9 @@ namespace be.cyrevia.gfddpp.common.utils
 
 		/// <summary>
 		/// Returns the cached context for clazz and creates it once on a miss. The map is a plain
-		/// HashMap and only addContext is synchronized, so concurrent first calls may each build a
-		/// context and the last put wins.
+		/// HashMap, so this method is synchronized like addContext.
 		/// </summary>
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining | global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		[global::IKVM.Attributes.Throws(new string[] { "be.recipe.common.exceptions.RecipeException" })]
 		public global::javax.xml.bind.JAXBContext getContext(global::java.lang.Class clazz)
 		{
@@ -65,7 +63,7 @@ namespace be.cyrevia.gfddpp.common.utils
 		}
 
 		/// <summary>
-		/// Classes annotated with XmlRootElement are unmarshalled straight from the stream. Other
+		/// Classes annotated with XmlRootElement are unmarshalled from a StAX reader over the stream. Other
 		/// classes are read through the StAX reader with clazz as the declared type, and the
 		/// JAXBElement wrapper is unwrapped so callers always get the value object.
 		/// </summary>
@@ -78,7 +76,7 @@ namespace be.cyrevia.gfddpp.common.utils
 				global::java.io.ByteArrayInputStream source = new global::java.io.ByteArrayInputStream(data);
 				if (clazz.getAnnotation(global::ikvm.@internal.ClassLiteral<global::javax.xml.bind.annotation.XmlRootElement>.Value) != null)
 				{
-					return this.getUnmarshaller(clazz).unmarshal((global::java.io.InputStream)source);
+					return this.getUnmarshaller(clazz).unmarshal(this.xmlInputFactory.createXMLStreamReader((global::java.io.InputStream)source));
 				}
 				try
 				{
